@@ -1,0 +1,16 @@
+using GoogleMobileAds.Api;
+
+namespace GoogleMobileAds.Common
+{
+	internal interface IGoogleMobileAdsInterstitialClient
+	{
+		void CreateInterstitialAd(string adUnitId);
+		void LoadAd(AdRequest request);
+		/// <summary>
+		/// Callers can check this before calling ShowInterstitial.
+		/// </summary>
+		bool IsLoaded();
+		void ShowInterstitial();
+		void DestroyInterstitial();
+	}
+}

@@ -1,0 +1,80 @@
+using UnityEngine;
+
+public class SCORE : MonoBehaviour {
+
+
+	public float speed;
+	public float mxspeed;
+	float Speed;
+	public float LifeTime;
+
+	bool isSurface;
+	Transform wave;
+	float curSpeed;
+	public Transform exp;
+	public GameObject Water;
+	public Transform Drops;
+
+	// Use this for initialization
+	void Start () {
+
+		wave = GameObject.Find("Wave").transform;
+		Speed = Random.Range (speed, mxspeed);
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		if (isSurface)
+		{
+			// The bob and LifeTime countdown begin only after surfacing, so time spent rising does
+			// not shorten its life.
+			transform.position += Vector3.up * Mathf.Sin(Time.time * 3) * 0.2f * Time.deltaTime;
+			LifeTime -= Time.deltaTime;
+
+			if (LifeTime < 0)
+			{
+				Destroy(gameObject);
+				Instantiate(exp, transform.position, Quaternion.identity);
+			}
+		}
+		else
+		{
+			transform.Rotate(Vector3.forward * Time.deltaTime * (-180));
+			transform.position += new Vector3(0, Speed * Time.deltaTime, 0);
+		}
+
+
+		if (wave.position.y < transform.position.y)
+		{
+			isSurface = true;
+		}
+
+
+
+
+	}
+
+	void OnTriggerEnter (Collider hit)
+	{
+		if (hit.CompareTag ("Wave")) 
+		{
+			Water.SetActive (true);
+		}
+		if (hit.CompareTag("Ship"))
+		{
+			// Worth 100 points, a third of HellScore's 300. Both ships add to the same shared
+			// SCORECON.score.
+			SCORECON.score += 100;
+			Instantiate (Drops, transform.position, Quaternion.identity);
+			Destroy(gameObject);
+		}
+		if (hit.CompareTag("Blueship"))
+		{
+			SCORECON.score += 100;
+			Instantiate (Drops, transform.position, Quaternion.identity);
+			Destroy(gameObject);
+		}
+	}
+}
