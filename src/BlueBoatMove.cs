@@ -1,7 +1,5 @@
 using UnityEngine;
-using UnityEngine.UI;
 using CodeStage.AntiCheat.ObscuredTypes;
-using UnityEngine.EventSystems;
 using CodeStage.AntiCheat.Detectors;
 
 

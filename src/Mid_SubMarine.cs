@@ -2,8 +2,6 @@ using System;
 using UnityEngine;
 using CodeStage.AntiCheat.ObscuredTypes;
 using CodeStage.AntiCheat.Detectors;
-using CodeStage.AntiCheat.Utils;
-using CodeStage.AntiCheat.Common;
 
 /// <summary>
 /// Enemy submarine that crosses the screen horizontally, drops mines on a random timer, and takes

@@ -1,0 +1,122 @@
+using UnityEngine;
+using CodeStage.AntiCheat.ObscuredTypes;
+using CodeStage.AntiCheat.Detectors;
+
+/// <summary>
+/// The blue boat's twin of BIG_BOMBPosi: the same three-stage drop sequence, parented under the
+/// object named "BlueShip", and BlueBoatMove.WeaponItem goes back to 0 when the stock runs out.
+/// </summary>
+public class BlueBIG_BOMBPosi : MonoBehaviour {
+
+	
+	public Transform depthBomb;
+	public Transform depthBomb2;
+	public static ObscuredInt chargeCount;
+
+	public static ObscuredInt BOOM;
+
+	public Transform BOOMDrops;
+	public Transform BOOMDrops_B;
+	public Transform BOOMDrops_B02;
+	Transform Ship;
+
+
+	
+	Transform myTransform;
+	
+	float StartTime;
+	
+	void Start()
+	{
+		StartTime = Time.time;
+		myTransform = transform;
+
+		BOOM = 0;
+		chargeCount=6;
+
+		ObscuredCheatingDetector.StartDetection (OnCheaterDetected);
+	}
+	
+	bool cheaterDetected=false;
+	
+	void Update () 
+	{
+
+		// The first two checks refill chargeCount, so a single emptying triggers at most one of
+		// them per frame.
+		if (BOOM == 0&& chargeCount == 0) {
+			BOOM++;
+			chargeCount=6;
+			Ship = Instantiate (BOOMDrops_B02, myTransform.position, Quaternion.identity)as Transform;
+			Ship.parent = GameObject.Find ("BlueShip").transform;	
+		}
+
+		if (BOOM == 1&& chargeCount == 0) {
+			BOOM++;
+			chargeCount=6;
+			Ship = Instantiate (BOOMDrops_B, myTransform.position, Quaternion.identity)as Transform;
+			Ship.parent = GameObject.Find ("BlueShip").transform;	
+		}
+
+		// Reached when BOOM is 2. The weapon choice returns to 0 and BOOM goes back to 0.
+		if (chargeCount == 0) {
+			
+			BlueBoatMove.WeaponItem=0;
+
+
+			BOOM--;
+			BOOM--;
+			Ship = Instantiate (BOOMDrops, myTransform.position, Quaternion.identity)as Transform;
+			Ship.parent = GameObject.Find ("BlueShip").transform;
+		
+
+		}
+
+
+
+
+	}
+	void Fire()
+	{
+		// Shots are at least 0.25 s apart, and Fire and Fire2 share StartTime.
+		if(Time.time - StartTime > 0.25f)
+		{
+			if (chargeCount>0){
+		
+				myTransform.localPosition=new Vector3 (0.005f,0.9f,0.25f);
+				Instantiate(depthBomb, myTransform.position, depthBomb.rotation);
+				chargeCount--;
+			}
+			StartTime = Time.time;
+		}
+	}
+	
+	void Fire2()
+	{
+		if(Time.time - StartTime > 0.25f)
+		{
+			if (chargeCount>0){
+			
+				// Fires from the opposite side at y -0.9, spawning depthBomb2 with depthBomb's
+				// rotation.
+				myTransform.localPosition=new Vector3 (0.005f,-0.9f,0.25f);
+				Instantiate(depthBomb2, myTransform.position, depthBomb.rotation);
+				chargeCount--;
+			}
+			StartTime = Time.time;
+		}
+	}
+
+  private void OnGUI()
+  {
+    if (cheaterDetected)
+    {
+      GUILayout.Label("Cheater detected!");
+    }
+  }
+
+  private void OnCheaterDetected()
+  {
+    cheaterDetected = true;
+  }
+}

@@ -1,0 +1,95 @@
+using UnityEngine;
+using CodeStage.AntiCheat.ObscuredTypes;
+using CodeStage.AntiCheat.Detectors;
+
+/// <summary>
+/// The blue boat's twin of BOmbPosi_Fireball: six-shot launcher with no recharge, refilled only
+/// when chargeCount is set elsewhere. Drops go under "BlueShip" and reset BlueBoatMove.WeaponItem.
+/// </summary>
+public class BlueBOmbPosi_Fireball : MonoBehaviour {
+	
+	
+	public Transform depthBomb;
+	
+	//爆弾のストック数
+	public static ObscuredInt chargeCount=6;
+	public static ObscuredInt BOOM;
+	Transform Ship;	
+	public Transform BOOMDrops;
+	
+	Transform myTransform;
+	
+	float StartTime;
+	
+	void Start()
+	{
+		StartTime = Time.time;
+		myTransform = transform;
+		BOOM = 0;
+		chargeCount=6;
+		
+		ObscuredCheatingDetector.StartDetection (OnCheaterDetected);
+	}
+
+	
+	bool cheaterDetected=false;
+
+	
+	void Update () 
+	{		
+		// chargeCount is left at 0 here, so this block repeats on every frame until something
+		// refills the stock.
+		if (chargeCount == 0) {
+			
+			BlueBoatMove.WeaponItem=0;
+			
+			BOOM--;
+			Ship = Instantiate (BOOMDrops, myTransform.position, Quaternion.identity)as Transform;
+			Ship.parent = GameObject.Find ("BlueShip").transform;
+	
+		}
+		
+	}
+	void Fire()
+	{
+		// Fire and Fire2 share StartTime and the same spawn offset, so they act alike with a 0.25
+		// s spacing.
+		if(Time.time - StartTime > 0.25f)
+		{
+			if (chargeCount>0){
+	
+				myTransform.localPosition=new Vector3 (0.005f,0f,-0.5f);
+				Instantiate(depthBomb, myTransform.position, depthBomb.rotation);
+				chargeCount--;
+			}
+			StartTime = Time.time;
+		}
+	}
+	
+	void Fire2()
+	{
+		if(Time.time - StartTime > 0.25f)
+		{
+			if (chargeCount>0){
+	
+				myTransform.localPosition=new Vector3 (0.005f,0f,-0.5f);
+				Instantiate(depthBomb, myTransform.position, depthBomb.rotation);
+				chargeCount--;
+			}
+			StartTime = Time.time;
+		}
+	}
+
+  private void OnGUI()
+  {
+    if (cheaterDetected)
+    {
+      GUILayout.Label("Cheater detected!");
+    }
+  }
+
+  private void OnCheaterDetected()
+  {
+    cheaterDetected = true;
+  }
+}
