@@ -91,7 +91,7 @@ public static class GameScene
 	// The red boat "ship" with BoatMove and its four launchers.
 	public static BoatMove Ship()
 	{
-		GameObject ship = Body(new GameObject("ship"), 2.5f, 1, "Player", true);
+		GameObject ship = Body(new GameObject("ship"), 2.5f, 1, "Ship", true);
 		ship.transform.position = new Vector3(0, 0.3f, 0);
 		ship.SetActive(false);
 		BoatMove boat = ship.AddComponent<BoatMove>();
@@ -134,12 +134,12 @@ public static class GameScene
 		spawner.transform.position = new Vector3(13, 0, 0);
 		EnemyRespawn respawn = spawner.AddComponent<EnemyRespawn>();
 		respawn.Marine01 = respawn.Marine02 = sub;
-		respawn.respawnTimeMin = 2; respawn.respawnTimeMax = 4;
+		respawn.respawnTimeMin = 4; respawn.respawnTimeMax = 8;
 		GameObject left = new GameObject("EnemyRespawnLeft");
 		left.transform.position = new Vector3(-13, 0, 0);
 		EnemyRespawn respawnLeft = left.AddComponent<EnemyRespawn>();
 		respawnLeft.Marine01 = respawnLeft.Marine02 = sub;
-		respawnLeft.respawnTimeMin = 3; respawnLeft.respawnTimeMax = 6;
+		respawnLeft.respawnTimeMin = 6; respawnLeft.respawnTimeMax = 10;
 		ITEMRespawn items = Fill(new GameObject("ITEMRespawn").AddComponent<ITEMRespawn>());
 		items.respawnTimeMin = 5; items.respawnTimeMax = 10;
 		Fill(new GameObject("Score").AddComponent<SCORECON>());

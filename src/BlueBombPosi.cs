@@ -69,7 +69,7 @@ public class BlueBombPosi : MonoBehaviour {
 			if (chargeCount>0){
 				myTransform.localPosition=new Vector3 (0.005f,-0.7f,-0.5f);
 				
-				Instantiate(depthBomb, myTransform.position, depthBomb.rotation);
+				Instantiate(depthBomb2, myTransform.position, depthBomb.rotation);
 				chargeCount--;
 			}
 			else if(chargeCount <= 0) {

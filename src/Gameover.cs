@@ -7,6 +7,7 @@ using System.Collections;
 /// </summary>
 public class GAMEover : MonoBehaviour {
 	
+	public  AudioClip	GAMEOVER;
 	private Transform 	myTransform;
 	private float		volume = 0.8f;
 	
@@ -23,7 +24,7 @@ public class GAMEover : MonoBehaviour {
 	IEnumerator PlayDeath() { 
 		//	0.3초를 기다린다.
 		yield return new WaitForSeconds(0.3f);
-
+		AudioSource.PlayClipAtPoint(GAMEOVER, myTransform.position, volume);
 	    yield return null;
 	}
 }
