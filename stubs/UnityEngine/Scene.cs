@@ -89,7 +89,7 @@ namespace UnityEngine
 			Time.frameCount++;
 			Time.deltaTime = FrameTime * Time.timeScale;
 			Time.time += Time.deltaTime;
-			if (Time.deltaTime > 0) Physics();
+			// Start comes first, as Unity starts new behaviours before the frame's physics and Update.
 			List<MonoBehaviour> live = Behaviours();
 			foreach (MonoBehaviour b in live)
 			{
@@ -98,6 +98,7 @@ namespace UnityEngine
 				object r = Call(b, "Start", null, false);
 				if (r is IEnumerator) StartCoroutine(b, (IEnumerator)r);
 			}
+			if (Time.deltaTime > 0) Physics();
 			foreach (MonoBehaviour b in live) if (b.started && Live(b)) Call(b, "Update", null, false);
 			RunCoroutines();
 			gui.Clear();
