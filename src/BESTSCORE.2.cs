@@ -12,6 +12,10 @@ public class BESTSCORE : MonoBehaviour {
 		
 	// Use this for initialization
 	void Start () {
+		// Replaces whatever handler HISCORE or BESTSCORE01 assigned earlier. Only the last
+		// assignment is called.
+		// Hooked before the read (it came after, so a tampered value was never flagged here).
+		ObscuredPrefs.onAlterationDetected = OnCheatingDetected;
 		
 		// Same key as HISCORE. Only the label text differs, showing the number alone.
 		bestScore = ObscuredPrefs.GetInt("BESTSCORE");
@@ -20,9 +24,6 @@ public class BESTSCORE : MonoBehaviour {
 		
 		CodeStage.AntiCheat.Detectors.ObscuredCheatingDetector.StartDetection(OnCheaterDetected);
 		
-		// Replaces whatever handler HISCORE or BESTSCORE01 assigned earlier. Only the last
-		// assignment is called.
-		ObscuredPrefs.onAlterationDetected = OnCheatingDetected;
 	}
 	
 	// Update is called once per frame

@@ -12,6 +12,10 @@ public class BESTSCORE01 : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
+		// Assignment overwrites the handler, so only the last of the three score labels to start
+		// is notified.
+		// Hooked before the read (it came after, so a tampered value was never flagged here).
+		ObscuredPrefs.onAlterationDetected = OnCheatingDetected;
 		
 		// Reads the value stored under "SCORE", not the "BESTSCORE" key used by HISCORE and
 		// BESTSCORE.
@@ -21,9 +25,6 @@ public class BESTSCORE01 : MonoBehaviour {
 		
 		CodeStage.AntiCheat.Detectors.ObscuredCheatingDetector.StartDetection(OnCheaterDetected);
 		
-		// Assignment overwrites the handler, so only the last of the three score labels to start
-		// is notified.
-		ObscuredPrefs.onAlterationDetected = OnCheatingDetected;
 	}
 	
 	// Update is called once per frame

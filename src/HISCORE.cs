@@ -13,6 +13,10 @@ public class HISCORE : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
+		// Plain assignment replaces any handler set before, so whichever of HISCORE, BESTSCORE or
+		// BESTSCORE01 starts last receives alterations.
+		// Hooked before the read (it came after, so a tampered value was never flagged here).
+		ObscuredPrefs.onAlterationDetected = OnCheatingDetected;
 		
 		// Reads ObscuredPrefs key "BESTSCORE", which gives 0 when unset. BESTSCORE reads the same
 		// key.
@@ -22,9 +26,6 @@ public class HISCORE : MonoBehaviour {
 		
 		CodeStage.AntiCheat.Detectors.ObscuredCheatingDetector.StartDetection(OnCheaterDetected);
 		
-		// Plain assignment replaces any handler set before, so whichever of HISCORE, BESTSCORE or
-		// BESTSCORE01 starts last receives alterations.
-		ObscuredPrefs.onAlterationDetected = OnCheatingDetected;
 	}
 	
 	// Update is called once per frame
