@@ -14,7 +14,6 @@ public class BESTSCORE : MonoBehaviour {
 	void Start () {
 		// Replaces whatever handler HISCORE or BESTSCORE01 assigned earlier. Only the last
 		// assignment is called.
-		// Hooked before the read (it came after, so a tampered value was never flagged here).
 		ObscuredPrefs.onAlterationDetected = OnCheatingDetected;
 		
 		// Same key as HISCORE. Only the label text differs, showing the number alone.

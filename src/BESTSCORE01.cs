@@ -14,7 +14,6 @@ public class BESTSCORE01 : MonoBehaviour {
 	void Start () {
 		// Assignment overwrites the handler, so only the last of the three score labels to start
 		// is notified.
-		// Hooked before the read (it came after, so a tampered value was never flagged here).
 		ObscuredPrefs.onAlterationDetected = OnCheatingDetected;
 		
 		// Reads the value stored under "SCORE", not the "BESTSCORE" key used by HISCORE and

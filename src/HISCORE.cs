@@ -15,7 +15,6 @@ public class HISCORE : MonoBehaviour {
 	void Start () {
 		// Plain assignment replaces any handler set before, so whichever of HISCORE, BESTSCORE or
 		// BESTSCORE01 starts last receives alterations.
-		// Hooked before the read (it came after, so a tampered value was never flagged here).
 		ObscuredPrefs.onAlterationDetected = OnCheatingDetected;
 		
 		// Reads ObscuredPrefs key "BESTSCORE", which gives 0 when unset. BESTSCORE reads the same
