@@ -410,12 +410,12 @@ public class J01_J09Tests
 		AudioClip dee = fx.AddComponent<DEEpwater_in_amb>().DEE = new AudioClip();
 		AudioClip blast = fx.AddComponent<Blasting_Audio>().Blasting = new AudioClip();
 		AudioClip big = fx.AddComponent<Big_Blasting_Audio>().Big_Blasting = new AudioClip();
-		fx.AddComponent<GAMEover>();
+		AudioClip over = fx.AddComponent<GAMEover>().GAMEOVER = new AudioClip();
 		Assert.Empty(Scene.Played);
 		UnityEngine.Object.Instantiate(fx, new Vector3(2, -1, 0), Quaternion.identity);
 		Assert.Equal(new[] { dee, blast, big }, Scene.Played);
 		Scene.Run(0.5f);
-		Assert.Equal(3, Scene.Played.Count);
+		Assert.Equal(new[] { dee, blast, big, over }, Scene.Played);
 		Assert.Empty(Scene.Errors);
 	}
 }
