@@ -127,7 +127,7 @@ public class J18_J22Tests
 	[InlineData("Mine", 500, 500)]
 	[InlineData("BossMine", 200, 300)]
 	[InlineData("BossPower", 300, 300)]
-	public void J19_Killing_hit_saves_score_and_keeps_a_higher_best(string tag, int best, int expectedBest)
+	public void Killing_hit_saves_score_and_keeps_a_higher_best(string tag, int best, int expectedBest)
 	{
 		BoatMove boat = Red();
 		ObscuredPrefs.SetInt("BESTSCORE", best);
@@ -141,7 +141,7 @@ public class J18_J22Tests
 	}
 
 	[Fact]
-	public void J19_Two_mines_in_one_step_cost_two_hp_and_one_blast_sound()
+	public void Two_mines_in_one_step_cost_two_hp_and_one_blast_sound()
 	{
 		BoatMove boat = Red();
 		Scene.Run(0.5f);
@@ -184,7 +184,7 @@ public class J18_J22Tests
 	// The laser lasts 8 s (16 cycles of 0.4 s on, 0.1 s off); a pickup inside the window neither
 	// extends nor restarts it; one after the window grants it again.
 	[Fact]
-	public void J20_Laser_window_ignores_pickups_inside_it()
+	public void Laser_window_ignores_pickups_inside_it()
 	{
 		BoatMove boat = Red();
 		Touch(boat, "Laseritem");
@@ -208,7 +208,7 @@ public class J18_J22Tests
 	[InlineData(63, 63, 5, 5, 0, 0)]
 	[InlineData(68, 69, 4, 4, -1000, 0)]
 	[InlineData(70, 99, 4, 4, -500, 0)]
-	public void J20_Random_drop_follows_its_table(int lo, int hi, int hp, int hpAfter, int scoreDelta, int weapon)
+	public void Random_drop_follows_its_table(int lo, int hi, int hp, int hpAfter, int scoreDelta, int weapon)
 	{
 		BoatMove boat = Red();
 		SCORECON.score = 2000;

@@ -76,7 +76,7 @@ public class J32_J36Tests
 	}
 
 	[Fact]
-	public void J32_Rule_shield_ignores_other_tags_and_gets_a_fresh_10_s_when_shown_again()
+	public void Rule_shield_ignores_other_tags_and_gets_a_fresh_10_s_when_shown_again()
 	{
 		Scene.Reset();
 		Shield02 shield = Shield();
@@ -160,7 +160,7 @@ public class J32_J36Tests
 	}
 
 	[Fact]
-	public void J33_Rule_picks_items_3_percent_each_else_score_and_submarines_half_and_half()
+	public void Rule_picks_items_3_percent_each_else_score_and_submarines_half_and_half()
 	{
 		Scene.Reset();
 		Random.seed = 7;
@@ -246,7 +246,7 @@ public class J32_J36Tests
 	}
 
 	[Fact]
-	public void J34_Rule_schedule_waits_in_game_time_so_a_pause_holds_it()
+	public void Rule_schedule_waits_in_game_time_so_a_pause_holds_it()
 	{
 		Scene.Reset();
 		var map = Schedule();
@@ -300,7 +300,7 @@ public class J32_J36Tests
 	}
 
 	[Fact]
-	public void J35_Rule_no_points_once_the_boat_has_no_hp()
+	public void Rule_no_points_once_the_boat_has_no_hp()
 	{
 		Scene.Reset();
 		Random.seed = 35;
@@ -344,7 +344,7 @@ public class J32_J36Tests
 	}
 
 	[Fact]
-	public void J36_Rule_a_hit_during_a_shake_restarts_it_and_still_returns_to_the_first_place()
+	public void Rule_a_hit_during_a_shake_restarts_it_and_still_returns_to_the_first_place()
 	{
 		Scene.Reset();
 		Transform cam = GameScene.Camera().transform;
