@@ -9,7 +9,6 @@ namespace UnityEngine
 		static int count;
 		internal readonly int id = ++count;
 		public bool enabled = true;
-		public bool isTrigger = true;
 		public Rigidbody attachedRigidbody
 		{
 			get
@@ -34,7 +33,6 @@ namespace UnityEngine
 		internal override void CopyFrom(Component source)
 		{
 			enabled = ((Collider)source).enabled;
-			isTrigger = ((Collider)source).isTrigger;
 		}
 	}
 
@@ -141,7 +139,6 @@ namespace UnityEngine
 		public bool isPlaying { get; private set; }
 
 		public void Play() { isPlaying = true; Scene.Played.Add(clip); }
-		public void Stop() { isPlaying = false; }
 		// No sound device: the clip is recorded where the host can read it.
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { Scene.Played.Add(clip); }
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) { Scene.Played.Add(clip); }
@@ -158,15 +155,13 @@ namespace UnityEngine
 		public static bool pause;
 	}
 
-	public class GUIElement : Behaviour { }
-
-	public class GUIText : GUIElement
+	public class GUIText : Behaviour
 	{
 		public string text = "";
 		internal override void CopyFrom(Component source) { text = ((GUIText)source).text; }
 	}
 
-	public class GUITexture : GUIElement
+	public class GUITexture : Behaviour
 	{
 		public Texture texture;
 		public Rect pixelInset;

@@ -28,14 +28,7 @@ namespace UnityEngine
 		{
 			return Scene.Copy(original, position, rotation);
 		}
-		public static Object Instantiate(Object original)
-		{
-			Transform t = Scene.TransformOf(original);
-			return Scene.Copy(original, t.position, t.rotation);
-		}
-		public static void Destroy(Object obj) { Scene.Destroy(obj, 0); }
-		public static void Destroy(Object obj, float t) { Scene.Destroy(obj, t); }
-		public static void DontDestroyOnLoad(Object obj) { }
+		public static void Destroy(Object obj) { Scene.Destroy(obj); }
 	}
 
 	public sealed class GameObject : Object
@@ -44,7 +37,6 @@ namespace UnityEngine
 		internal bool activeSelfValue = true;
 		internal bool isPrefab;
 		public string tag = "Untagged";
-		public int layer;
 
 		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
@@ -78,22 +70,6 @@ namespace UnityEngine
 			foreach (Component c in components) if (c is T) return c as T;
 			return null;
 		}
-		public Component GetComponent(Type type)
-		{
-			foreach (Component c in components) if (type.IsInstanceOfType(c)) return c;
-			return null;
-		}
-		public T GetComponentInChildren<T>() where T : class
-		{
-			T own = GetComponent<T>();
-			if (own != null) return own;
-			foreach (Transform child in transform.children)
-			{
-				T found = child.gameObject.GetComponentInChildren<T>();
-				if (found != null) return found;
-			}
-			return null;
-		}
 
 		public void SetActive(bool value)
 		{
@@ -120,12 +96,6 @@ namespace UnityEngine
 				if (!g.destroyed && g.name == name && g.activeInHierarchy) return g;
 			return null;
 		}
-		public static GameObject FindWithTag(string tag)
-		{
-			foreach (GameObject g in Scene.objects)
-				if (!g.destroyed && g.tag == tag && g.activeInHierarchy) return g;
-			return null;
-		}
 	}
 
 	public class Component : Object
@@ -136,8 +106,6 @@ namespace UnityEngine
 		public string tag { get { return go.tag; } set { go.tag = value; } }
 		public bool CompareTag(string t) { return go.tag == t; }
 		public T GetComponent<T>() where T : class { return go.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return go.GetComponent(type); }
-		public T GetComponentInChildren<T>() where T : class { return go.GetComponentInChildren<T>(); }
 		public void SendMessage(string methodName) { go.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { go.SendMessage(methodName, value); }
 
@@ -168,9 +136,6 @@ namespace UnityEngine
 			return StartCoroutine((IEnumerator)m.Invoke(this, null));
 		}
 		public Coroutine StartCoroutine(IEnumerator routine) { return Scene.StartCoroutine(this, routine); }
-		public void StopAllCoroutines() { Scene.StopCoroutines(this); }
-		public void Invoke(string methodName, float time) { StartCoroutine(Scene.Later(this, methodName, time)); }
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	[AttributeUsage(AttributeTargets.Class)]
@@ -178,16 +143,4 @@ namespace UnityEngine
 	{
 		public AddComponentMenu(string menuName) { }
 	}
-
-	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-	public sealed class RequireComponent : Attribute
-	{
-		public RequireComponent(Type type) { }
-	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class SerializeField : Attribute { }
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class HideInInspector : Attribute { }
 }

@@ -13,7 +13,7 @@ namespace UnityEngine
 		public const float FrameTime = 1f / 60f;
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
-		static readonly List<KeyValuePair<Object, float>> doomed = new List<KeyValuePair<Object, float>>();
+		static readonly List<Object> doomed = new List<Object>();
 		static HashSet<long> touching = new HashSet<long>();
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 		internal static readonly List<string> gui = new List<string>();
@@ -105,8 +105,7 @@ namespace UnityEngine
 			clicks.Clear(); clicks.UnionWith(pendingClicks); pendingClicks.Clear();
 			foreach (MonoBehaviour b in Behaviours()) if (b.started && Live(b)) Call(b, "OnGUI", null, false);
 			clicks.Clear();
-			foreach (KeyValuePair<Object, float> d in doomed.ToArray())
-				if (d.Value <= Time.time) { doomed.Remove(d); Kill(d.Key); }
+			foreach (Object d in doomed.ToArray()) { doomed.Remove(d); Kill(d); }
 			Input.EndFrame();
 			if (pendingLevel >= 0)
 			{
@@ -190,21 +189,10 @@ namespace UnityEngine
 			return co;
 		}
 
-		internal static IEnumerator Later(MonoBehaviour owner, string name, float time)
-		{
-			yield return new WaitForSeconds(time);
-			Call(owner, name, null, false);
-		}
-
 		internal static void StopCoroutines(GameObject g)
 		{
 			foreach (Coroutine co in coroutines.ToArray())
 				if (!co.owner.gameObject.activeInHierarchy) { co.done = true; coroutines.Remove(co); }
-		}
-		internal static void StopCoroutines(MonoBehaviour owner)
-		{
-			foreach (Coroutine co in coroutines.ToArray())
-				if (co.owner == owner) { co.done = true; coroutines.Remove(co); }
 		}
 
 		static void Step(Coroutine co)
@@ -233,11 +221,6 @@ namespace UnityEngine
 		}
 
 		// ---- Instantiate and Destroy ----
-		internal static Transform TransformOf(Object o)
-		{
-			return o is GameObject ? ((GameObject)o).transform : ((Component)o).transform;
-		}
-
 		internal static Object Copy(Object original, Vector3 position, Quaternion rotation)
 		{
 			GameObject source = original is GameObject ? (GameObject)original : ((Component)original).gameObject;
@@ -258,7 +241,6 @@ namespace UnityEngine
 			GameObject g = new GameObject(source.Root == source ? source.name + "(Clone)" : source.name);
 			g.isPrefab = true;
 			g.tag = source.tag;
-			g.layer = source.layer;
 			g.activeSelfValue = source.activeSelfValue;
 			map[source] = g;
 			map[source.transform] = g.transform;
@@ -281,8 +263,8 @@ namespace UnityEngine
 			return g;
 		}
 
-		// Copies what Unity serializes: public fields and [SerializeField] ones; references into the
-		// copied hierarchy point at the copies.
+		// Copies what Unity serializes (public fields); references into the copied hierarchy point at
+		// the copies.
 		static void Fill(Component from, Component to, Dictionary<Object, Object> map)
 		{
 			to.CopyFrom(from);
@@ -291,8 +273,7 @@ namespace UnityEngine
 			for (Type t = from.GetType(); t != null && t.Assembly != engine; t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (f.IsInitOnly || f.IsNotSerialized) continue;
-					if (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) continue;
+					if (!f.IsPublic || f.IsInitOnly) continue;
 					f.SetValue(to, Remap(f.GetValue(from), map));
 				}
 		}
@@ -311,10 +292,9 @@ namespace UnityEngine
 			return value;
 		}
 
-		internal static void Destroy(Object obj, float delay)
+		internal static void Destroy(Object obj)
 		{
-			if ((object)obj == null) return;
-			doomed.Add(new KeyValuePair<Object, float>(obj, Time.time + delay));
+			if ((object)obj != null) doomed.Add(obj);
 		}
 
 		static void Kill(Object obj)
@@ -412,8 +392,5 @@ namespace UnityEngine
 		internal bool done;
 	}
 
-	public class AsyncOperation : YieldInstruction
-	{
-		public bool isDone { get { return true; } }
-	}
+	public class AsyncOperation : YieldInstruction { }
 }
