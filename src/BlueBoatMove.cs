@@ -827,7 +827,7 @@ public class BlueBoatMove : MonoBehaviour
 	void BLUE_Special()
 	{
 		// The first special starts its cooldown. Its button stays hidden until SPETIME sees 180
-		// seconds pass.
+		// seconds pass and shows it again.
 		Instantiate (NuclearUp, myTransform.position, NuclearUp.rotation);
 
 		BLUESpecialRespawn.SetActive (true);
@@ -891,6 +891,7 @@ public class BlueBoatMove : MonoBehaviour
 
 			S01Time = Time.time;
 			SE01 = false;
+			SpecialBUTTON.SetActive (true);
 		}       
 
 		if (SE02 && Time.time - S02Time > B_S02) 
@@ -901,6 +902,7 @@ public class BlueBoatMove : MonoBehaviour
 
 			S02Time = Time.time;
 			SE02 = false;
+			SpecialBUTTON02.SetActive (true);
 		}  
 
 
@@ -912,6 +914,7 @@ public class BlueBoatMove : MonoBehaviour
 
 			CH01Time = Time.time;
 			SECH = false;
+			SpecialBUTTONCH.SetActive (true);
 		}  
 
 	}

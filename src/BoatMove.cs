@@ -742,7 +742,7 @@ public class BoatMove : MonoBehaviour {
         Instantiate(REDSpecial_R, myTransform.position, Quaternion.identity);
 
         // The skill button stays hidden until SPETIME finds the cooldown passed, then spawns the
-        // ready effect.
+        // ready effect and shows the button again.
         SpecialBUTTON.SetActive(false);
         SE01 = true;
         S01Time = Time.time;
@@ -844,6 +844,7 @@ public class BoatMove : MonoBehaviour {
                 Ship.parent = GameObject.Find("ship").transform;
                 S01Time = Time.time;
                 SE01 = false;
+                SpecialBUTTON.SetActive(true);
             }
           
         }
@@ -856,6 +857,7 @@ public class BoatMove : MonoBehaviour {
                 Ship.parent = GameObject.Find("ship").transform;
                 S02Time = Time.time;
                 SE02 = false;
+                SpecialBUTTON02.SetActive(true);
             }
         }
         if (SECH == true)
@@ -866,6 +868,7 @@ public class BoatMove : MonoBehaviour {
                 Ship = Instantiate(SP_ECH, myTransform.position, Quaternion.identity) as Transform;
                 Ship.parent = GameObject.Find("ship").transform;
                 SECH = false;
+                SpecialBUTTONCH.SetActive(true);
                 CH01Time = Time.time;
             }
         }

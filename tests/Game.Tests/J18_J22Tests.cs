@@ -221,6 +221,24 @@ public class J18_J22Tests
 		if (lo == 63) Assert.Equal(6, (int)BombPosi.chargeCount); // heal plus refill
 	}
 
+	// Charging, second and first special come back after 60, 120 and 180 s: each ready effect
+	// spawns and its button shows again, the others still hidden.
+	static void Cooldowns(Component boat, GameObject first, GameObject second, GameObject charging)
+	{
+		Scene.Run(59);
+		Assert.False(Spawned("SP_ECH", boat) || charging.activeSelf);
+		Scene.Run(2);
+		Assert.True(Spawned("SP_ECH", boat) && charging.activeSelf);
+		Scene.Run(58);
+		Assert.False(Spawned("SP_E02", boat) || second.activeSelf);
+		Scene.Run(2);
+		Assert.True(Spawned("SP_E02", boat) && second.activeSelf);
+		Scene.Run(58);
+		Assert.False(Spawned("SP_E01", boat) || first.activeSelf);
+		Scene.Run(2);
+		Assert.True(Spawned("SP_E01", boat) && first.activeSelf);
+	}
+
 	// ---- J21 ----
 	[Fact]
 	public void J21_Red_weapons_and_specials_follow_their_cooldowns()
@@ -248,18 +266,11 @@ public class J18_J22Tests
 		Assert.True(Spawned("BOOMDrops", boat));
 		Assert.False(boat.SpecialBUTTON.activeSelf || boat.SpecialBUTTON02.activeSelf || boat.SpecialBUTTONCH.activeSelf);
 
-		Scene.Run(59);
-		Assert.False(Spawned("SP_ECH", boat));
-		Scene.Run(2);
-		Assert.True(Spawned("SP_ECH", boat) && Spawned("SP_EFFCH", null));
-		Scene.Run(58);
-		Assert.False(Spawned("SP_E02", boat));
-		Scene.Run(2);
-		Assert.True(Spawned("SP_E02", boat) && Spawned("SP_EFF02", null));
-		Scene.Run(58);
-		Assert.False(Spawned("SP_E01", boat));
-		Scene.Run(2);
-		Assert.True(Spawned("SP_E01", boat) && Spawned("SP_EFF01", null));
+		Cooldowns(boat, boat.SpecialBUTTON, boat.SpecialBUTTON02, boat.SpecialBUTTONCH);
+		Assert.True(Spawned("SP_EFFCH", null) && Spawned("SP_EFF02", null) && Spawned("SP_EFF01", null));
+		boat.SendMessage("RED_Special");
+		Assert.Equal(2, Scene.Named("REDSpecial(Clone)").Count);
+		Assert.False(boat.SpecialBUTTON.activeSelf);
 		Assert.Empty(Scene.Errors);
 	}
 
@@ -306,18 +317,10 @@ public class J18_J22Tests
 		boat.SendMessage("BLUE_Special_Charging");
 		Assert.Equal(6, (int)BlueBIG_BOMBPosi.chargeCount);
 		Assert.False(boat.SpecialBUTTON.activeSelf || boat.SpecialBUTTON02.activeSelf || boat.SpecialBUTTONCH.activeSelf);
-		Scene.Run(59);
-		Assert.False(Spawned("SP_ECH", boat));
-		Scene.Run(2);
-		Assert.True(Spawned("SP_ECH", boat));
-		Scene.Run(58);
-		Assert.False(Spawned("SP_E02", boat));
-		Scene.Run(2);
-		Assert.True(Spawned("SP_E02", boat));
-		Scene.Run(58);
-		Assert.False(Spawned("SP_E01", boat));
-		Scene.Run(2);
-		Assert.True(Spawned("SP_E01", boat));
+		Cooldowns(boat, boat.SpecialBUTTON, boat.SpecialBUTTON02, boat.SpecialBUTTONCH);
+		boat.SendMessage("BLUE_Special_02");
+		Assert.Equal(2, Scene.Named("BLUESpecialEFF(Clone)").Count);
+		Assert.False(boat.SpecialBUTTON02.activeSelf);
 
 		BlueBoatMove.B_hp = 1;
 		Touch(boat, "Mine");
