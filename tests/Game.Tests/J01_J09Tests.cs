@@ -87,16 +87,22 @@ public class J01_J09Tests
 		}
 	}
 
+	// Mines sink the boat to 0 hp, a boss mine at 1 hp to -1: exitGO loads 1 after either.
 	[Theory]
-	[InlineData(1)]
-	[InlineData(5)]
-	public void ExitGO_does_nothing_while_hp_is_above_0(int hp)
+	[InlineData("Mine", 0)]
+	[InlineData("BossMine", -1)]
+	public void ExitGO_does_nothing_while_the_boat_floats_and_loads_1_once_it_is_sunk(string tag, int hp)
 	{
 		Scene.Reset();
 		GameObject exit = new GameObject("exit"); exit.AddComponent<exitgo>();
-		BoatMove.hp = hp;
+		BoatMove boat = RedBoat.Afloat();
+		BoatMove.hp = 1;
 		exit.SendMessage("exitGO");
 		Assert.Empty(Scene.LevelLoads);
+		RedBoat.Hit(boat, tag, 1);
+		Assert.Equal(hp, (int)BoatMove.hp);
+		exit.SendMessage("exitGO");
+		Assert.Equal(new[] { 1 }, Scene.LevelLoads);
 	}
 
 	[Fact]
@@ -252,6 +258,7 @@ public class J01_J09Tests
 	static GUITexture PauseTexture()
 	{
 		GUIControl.pause = GUIControl.gameOver = false;
+		BoatMove.hp = 5;
 		GameObject g = new GameObject("pauseButton");
 		g.transform.position = new Vector3(0.9f, 0.9f, 0);
 		GUITexture t = g.AddComponent<GUITexture>();
@@ -288,9 +295,14 @@ public class J01_J09Tests
 		Scene.Broadcast("OnApplicationPause", false);
 		Assert.False(GUIControl.pause);
 
-		SCORECON.score = 1234;
-		GUIControl.gameOver = true;
+		// Five mines sink the red boat; GUIControl then shows the game-over menu with the score.
+		BoatMove boat = RedBoat.Afloat();
 		Scene.Frame();
+		Assert.False(GUIControl.gameOver);
+		SCORECON.score = 1234;
+		RedBoat.Hit(boat, "Mine", 5);
+		Scene.Frame();
+		Assert.True(GUIControl.gameOver);
 		Assert.Equal(new List<string> { "-GAME OVER-\n\n Your score is 1234", "RESTART", "EXIT" }, Scene.Gui);
 		Scene.Click("RESTART");
 		Scene.Frame();
