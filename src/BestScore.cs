@@ -9,9 +9,8 @@ public class BestScore : MonoBehaviour {
 
 	void Start(){
 		
-		// Plain PlayerPrefs key "BestScore", which gives 0 when unset. It is not the ObscuredPrefs
-		// key "BESTSCORE".
-		bestScore = PlayerPrefs.GetInt("BestScore");
+		// ObscuredPrefs key "BESTSCORE", where the games save the best score; 0 when unset.
+		bestScore = ObscuredPrefs.GetInt("BESTSCORE");
 
 		CodeStage.AntiCheat.Detectors.ObscuredCheatingDetector.StartDetection(OnCheaterDetected);
 	}

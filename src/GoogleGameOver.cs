@@ -14,6 +14,10 @@ public class GoogleGameOver : MonoBehaviour {
 		
 		PlayGamesPlatform.Activate();
 		
+		// Plain assignment replaces any earlier handler. GoogleGameRank and RANKING set it too, so
+		// the last Start to run wins.
+		ObscuredPrefs.onAlterationDetected = OnCheatingDetected;
+		
 		// GetInt yields 0 when BESTSCORE was never saved.
 		bestScore = ObscuredPrefs.GetInt("BESTSCORE");
 		
@@ -24,9 +28,6 @@ public class GoogleGameOver : MonoBehaviour {
 		
 		
 		ObscuredCheatingDetector.StartDetection(OnCheaterDetected);
-		// Plain assignment replaces any earlier handler. GoogleGameRank and RANKING set it too, so
-		// the last Start to run wins.
-		ObscuredPrefs.onAlterationDetected = OnCheatingDetected;
 	}
 	void OnGUI() {
 

@@ -16,6 +16,8 @@ public class GoogleGameRank : MonoBehaviour {
 		
 		PlayGamesPlatform.Activate();
 		
+		ObscuredPrefs.onAlterationDetected = OnCheatingDetected;
+		
 		// Reads the SCORE key, not BESTSCORE as GoogleGameOver and RANKING do.
 		Score = ObscuredPrefs.GetInt("SCORE");
 		
@@ -37,7 +39,6 @@ public class GoogleGameRank : MonoBehaviour {
 		
 		
 		ObscuredCheatingDetector.StartDetection(OnCheaterDetected);
-		ObscuredPrefs.onAlterationDetected = OnCheatingDetected;
 	}
 
 	void Ranking() {

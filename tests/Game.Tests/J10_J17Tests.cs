@@ -278,7 +278,7 @@ public class J10_J17Tests
 		SignedIn(true);
 		ObscuredPrefs.SetInt("BESTSCORE", 4321);
 		ObscuredPrefs.SetInt("SCORE", 1234);
-		int shown = Play.LeaderboardUIShown;
+		int shown = Play.LeaderboardUIShown, board = Reports("LEADERBOARD_ID");
 		new GameObject("GoogleGameOver").AddComponent<GoogleGameOver>();
 		Scene.Frame();
 		Assert.Equal(4321, Play.Scores["LEADERBOARD_ID"]);
@@ -286,7 +286,8 @@ public class J10_J17Tests
 
 		GoogleGameRank rank = Toggles<GoogleGameRank>("GoogleGameRank");
 		Scene.Frame();
-		Assert.Equal(1234, Play.Scores["LEADERBOARD_ID"]);
+		Assert.Equal(4321, Play.Scores["LEADERBOARD_ID"]); // the board keeps the best
+		Assert.Equal(2, Reports("LEADERBOARD_ID") - board);
 		Assert.False(AON(rank));
 		Assert.True(AOFF(rank));
 		rank.SendMessage("Ranking");
@@ -383,9 +384,9 @@ public class J10_J17Tests
 	public void J17_Saved_scores_shown_and_tampered_value_shows_Cheater()
 	{
 		Scene.Reset();
-		ObscuredPrefs.SetInt("BESTSCORE", 2500);
-		ObscuredPrefs.SetInt("SCORE", 700);
-		PlayerPrefs.SetInt("BestScore", 42);
+		RedBoat.Game(2500);
+		RedBoat.Game(700);
+		Scene.Clear();
 		UILabel hi = Label<HISCORE>("HISCORE");
 		UILabel best = Label<BESTSCORE>("BESTSCORE");
 		UILabel last = Label<BESTSCORE01>("BESTSCORE01");
@@ -394,7 +395,7 @@ public class J10_J17Tests
 		Assert.Equal("HI-SCORE :2500", hi.text);
 		Assert.Equal("2500", best.text);
 		Assert.Equal("700", last.text);
-		Assert.Equal("HI SCORE : 42", plain.text);
+		Assert.Equal("HI SCORE : 2500", plain.text);
 		Assert.DoesNotContain("Cheater!", Scene.Gui);
 
 		PlayerPrefs.SetInt("BESTSCORE", 99999);
@@ -404,6 +405,20 @@ public class J10_J17Tests
 		Assert.Equal("HI-SCORE :99999", hi.text);
 		Assert.Contains("Cheater!", Scene.Gui);
 		Assert.Empty(Scene.Errors);
+	}
+
+	// The handler is set before the read, so the read that finds the alteration flags it.
+	[Theory]
+	[InlineData(typeof(GoogleGameOver), "BESTSCORE")]
+	[InlineData(typeof(GoogleGameRank), "SCORE")]
+	public void Google_scores_altered_behind_ObscuredPrefs_show_Cheater(Type type, string key)
+	{
+		Scene.Reset();
+		SignedIn(false);
+		PlayerPrefs.SetInt(key, 99999);
+		GameScene.Fill((MonoBehaviour)new GameObject(type.Name).AddComponent(type));
+		Scene.Frame();
+		Assert.Contains("Cheater!", Scene.Gui);
 	}
 
 	[Fact]

@@ -1,9 +1,10 @@
 // Stand-in for the Google Play Games plug-in's PlayGamesPlatform: the ISocialPlatform that
 // Activate() installs as Social.Active. There is no account server: sign-in succeeds locally, and
-// scores and achievement progress are kept in memory per id (the last value reported), accepted
-// (callback true) only while the local user is signed in, as the service requires; otherwise the
-// callback gets false. The Show...UI calls log the kept entries. Scores, Progress, ReportCounts and
-// the ...UIShown counters give read access to what was kept and shown.
+// scores (the best reported, as a leaderboard keeps) and achievement progress (the last reported)
+// are kept in memory per id, accepted (callback true) only while the local user is signed in, as
+// the service requires; otherwise the callback gets false. The Show...UI calls log the kept
+// entries. Scores, Progress, ReportCounts and the ...UIShown counters give read access to what was
+// kept and shown.
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SocialPlatforms;
@@ -47,7 +48,7 @@ namespace GooglePlayGames
 			get { return user; }
 		}
 
-		// Last score reported per leaderboard id.
+		// Best score reported per leaderboard id.
 		public IReadOnlyDictionary<string, long> Scores
 		{
 			get { return scores; }
@@ -91,7 +92,11 @@ namespace GooglePlayGames
 			bool accepted = user.authenticated;
 			if (accepted)
 			{
-				scores[board] = score;
+				long kept;
+				if (!scores.TryGetValue(board, out kept) || score > kept)
+				{
+					scores[board] = score;
+				}
 				Count(board);
 			}
 			if (callback != null)
