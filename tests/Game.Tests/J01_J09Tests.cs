@@ -297,7 +297,6 @@ public class J01_J09Tests
 
 		// Five mines sink the red boat; GUIControl then shows the game-over menu with the score.
 		BoatMove boat = RedBoat.Afloat();
-		Scene.Frame();
 		Assert.False(GUIControl.gameOver);
 		SCORECON.score = 1234;
 		RedBoat.Hit(boat, "Mine", 5);

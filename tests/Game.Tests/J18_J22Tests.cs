@@ -9,11 +9,7 @@ public class J18_J22Tests
 	static BoatMove Red()
 	{
 		Scene.Reset();
-		GameScene.Camera();
-		GameScene.Wave();
-		BoatMove boat = GameScene.Ship();
-		Scene.Frame();
-		return boat;
+		return RedBoat.Afloat();
 	}
 
 	static BlueBoatMove Blue()
