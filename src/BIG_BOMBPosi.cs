@@ -58,9 +58,10 @@ public class BIG_BOMBPosi : MonoBehaviour {
 			Ship.parent = GameObject.Find ("ship").transform;	
 		}
 
-		// Reached when BOOM is 2. The weapon choice returns to 0 and BOOM goes back to 0.
+		// Reached when BOOM is 2. The weapon choice returns to 0, BOOM goes back to 0 and the stock
+		// is refilled, so the first check does not run next frame.
 		if (chargeCount == 0) {
-			
+			chargeCount=6;
 			BoatMove.WeaponItem=0;
 
 

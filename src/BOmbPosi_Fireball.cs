@@ -3,8 +3,8 @@ using CodeStage.AntiCheat.ObscuredTypes;
 using CodeStage.AntiCheat.Detectors;
 
 /// <summary>
-/// Six-shot launcher with no recharge. Its stock is refilled only when chargeCount is set
-/// elsewhere.
+/// Six-shot launcher with no recharge. When its stock runs out the weapon falls back to the bomb
+/// and the stock is refilled for the next pickup.
 /// </summary>
 public class BOmbPosi_Fireball : MonoBehaviour {
 	
@@ -37,13 +37,13 @@ public class BOmbPosi_Fireball : MonoBehaviour {
 	
 	void Update () 
 	{		
-		// chargeCount is left at 0 here, so this block repeats on every frame until something
-		// refills the stock.
+		// Empty: the weapon choice returns to 0 and the stock is refilled, so this block runs once.
 		if (chargeCount == 0) {
 			
 			BoatMove.WeaponItem=0;
 			
 			BOOM--;
+			chargeCount=6;
 			Ship = Instantiate (BOOMDrops, myTransform.position, Quaternion.identity)as Transform;
 			Ship.parent = GameObject.Find ("ship").transform;
 	

@@ -58,9 +58,10 @@ public class BlueBIG_BOMBPosi : MonoBehaviour {
 			Ship.parent = GameObject.Find ("BlueShip").transform;	
 		}
 
-		// Reached when BOOM is 2. The weapon choice returns to 0 and BOOM goes back to 0.
+		// Reached when BOOM is 2. The weapon choice returns to 0, BOOM goes back to 0 and the stock
+		// is refilled, so the first check does not run next frame.
 		if (chargeCount == 0) {
-			
+			chargeCount=6;
 			BlueBoatMove.WeaponItem=0;
 
 

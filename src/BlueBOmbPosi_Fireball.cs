@@ -3,8 +3,8 @@ using CodeStage.AntiCheat.ObscuredTypes;
 using CodeStage.AntiCheat.Detectors;
 
 /// <summary>
-/// The blue boat's twin of BOmbPosi_Fireball: six-shot launcher with no recharge, refilled only
-/// when chargeCount is set elsewhere. Drops go under "BlueShip" and reset BlueBoatMove.WeaponItem.
+/// The blue boat's twin of BOmbPosi_Fireball: six-shot launcher with no recharge, refilled when
+/// it runs out. Drops go under "BlueShip" and reset BlueBoatMove.WeaponItem.
 /// </summary>
 public class BlueBOmbPosi_Fireball : MonoBehaviour {
 	
@@ -37,13 +37,13 @@ public class BlueBOmbPosi_Fireball : MonoBehaviour {
 	
 	void Update () 
 	{		
-		// chargeCount is left at 0 here, so this block repeats on every frame until something
-		// refills the stock.
+		// Empty: the weapon choice returns to 0 and the stock is refilled, so this block runs once.
 		if (chargeCount == 0) {
 			
 			BlueBoatMove.WeaponItem=0;
 			
 			BOOM--;
+			chargeCount=6;
 			Ship = Instantiate (BOOMDrops, myTransform.position, Quaternion.identity)as Transform;
 			Ship.parent = GameObject.Find ("BlueShip").transform;
 	

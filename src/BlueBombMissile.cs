@@ -55,10 +55,10 @@ public class BlueBombMissile : MonoBehaviour
 			Ship.parent = GameObject.Find ("BlueShip").transform;	
 		}
 		
-		// Reached when BOOM is already 2. The two decrements bring it back to 0, and the weapon
-		// choice returns to 0.
+		// Reached when BOOM is already 2. The two decrements bring it back to 0, the weapon
+		// choice returns to 0 and the stock is refilled.
 		if (chargeCount == 0) {
-			
+			chargeCount=6;
 			BlueBoatMove.WeaponItem=0;
 			
 			

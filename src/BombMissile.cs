@@ -59,9 +59,10 @@ public class BombMissile : MonoBehaviour {
 			}
 		}
 		// A zero count reaches this block only when the stage was neither 0 nor 1 on entry. The
-		// two decrements take stage 2 back to 0 without refilling the count.
+		// two decrements take stage 2 back to 0 and the count is refilled.
 		if( (int)chargeCount == 0)
 		{
+			chargeCount = 6;
 			BoatMove.WeaponItem = 0;
 			BOOM--;
 			BOOM--;			

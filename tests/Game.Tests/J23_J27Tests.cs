@@ -160,6 +160,29 @@ public class J23_J27Tests
 		Assert.Empty(Scene.Errors);
 	}
 
+	// Run empty on its last stage, a launcher drops once and refills, even before a boat turns it off.
+	[Theory]
+	[InlineData(false, 1)]
+	[InlineData(false, 2)]
+	[InlineData(false, 3)]
+	[InlineData(true, 1)]
+	[InlineData(true, 2)]
+	[InlineData(true, 3)]
+	public void Launchers_empty_on_their_last_stage_drop_once_and_refill(bool blue, int item)
+	{
+		Scene.Reset();
+		Type type = (blue ? Blue : Red)[item];
+		GameObject launcher = GameScene.Child(new GameObject(blue ? "BlueShip" : "ship"), type.Name, true);
+		GameScene.Fill(launcher.AddComponent(type));
+		Scene.Frame();
+		type.GetField("BOOM").SetValue(null, (ObscuredInt)2);
+		SetCount(type, 1);
+		Shoot(launcher, "Fire");
+		Scene.Frames(3);
+		Assert.Equal("BOOMDrops(Clone)", Assert.Single(Scene.Objects, g => g.name.StartsWith("BOOMDrops")).name);
+		Assert.Equal(6, Count(type));
+	}
+
 	[Theory]
 	[InlineData("BIG", 1)]
 	[InlineData("MISA", 2)]
