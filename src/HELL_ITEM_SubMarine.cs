@@ -123,7 +123,7 @@ public class HELL_ITEM_SubMarine : MonoBehaviour {
 			{
 				Instantiate (Fireitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
 			}
-			else if(random >= 91 && random < 91)
+			else if(random >= 91 && random < 100)
 			{
 				Instantiate (HPItem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
 			}

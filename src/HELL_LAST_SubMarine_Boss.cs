@@ -206,6 +206,7 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 	// 감지됬으면 파괴한다
 
 	void  OnTriggerEnter ( Collider hit ){
+		if (dead) return;
 		// Touching LastBossWave hides Bohomak at once and restarts its timer.
 		if(hit.CompareTag("LastBossWave")){
 			Bohomak.SetActive(false);
@@ -232,6 +233,7 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 				// Destroy is deferred until the end of the frame, so myTransform.position is still
 				// valid for the spawns below.
 				Destroy(gameObject);
+				dead = true;
 				
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				Instantiate(Mines,myTransform.position,Mines.rotation);
@@ -239,14 +241,14 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 				// above zero.
 				if((int)BoatMove.hp>0&&(int)BlueBoatMove.B_hp>0){
 					SCORECON.score=SCORECON.score+1500;}
-				// a is 0..99. For example, 0..8 is 9 values for a 9% chance of Money, 9 alone is
-				// 1% for HPitem, and each ten-value band such as 11..20 is 10%.
+				// a is 0..99. For example, 0..8 is 9 values for a 9% chance of Money, 9..10 is
+				// 2% for HPitem, and each ten-value band such as 11..20 is 10%.
 				int a = Random.Range(0, 100);
 				// Pickups spawn at the boss's x and y but at depth Z_Item, not at the boss's own
 				// z.
 				if(a>=0 && a<=8){/*Money*/		Instantiate(Money,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 				
-				else if(a>=9 && a<=9){/*HPitem*/		Instantiate(HPitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
+				else if(a>=9 && a<=10){/*HPitem*/		Instantiate(HPitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 				else if(a>=11 && a<=20){/*Bomb*/		Instantiate(Bombitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 				
 				
@@ -276,6 +278,7 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 			}
 			if((int)Bosshp<=0){
 				Destroy(gameObject);
+				dead = true;
 				
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				Instantiate(Mines,myTransform.position,Mines.rotation);
@@ -284,7 +287,7 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 				int a = Random.Range(0, 100);
 				if(a>=0 && a<=8){/*Money*/		Instantiate(Money,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 				
-				else if(a>=9 && a<=9){/*HPitem*/		Instantiate(HPitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
+				else if(a>=9 && a<=10){/*HPitem*/		Instantiate(HPitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 				else if(a>=11 && a<=20){/*Bomb*/		Instantiate(Bombitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 				
 				
@@ -314,6 +317,7 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 			}
 			if((int)Bosshp<=0){
 				Destroy(gameObject);
+				dead = true;
 				Destroy(hit.gameObject);
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				Instantiate(Mines,myTransform.position,Mines.rotation);
@@ -322,7 +326,7 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 				int a = Random.Range(0, 100);
 				if(a>=0 && a<=8){/*Money*/		Instantiate(Money,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 				
-				else if(a>=9 && a<=9){/*HPitem*/		Instantiate(HPitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
+				else if(a>=9 && a<=10){/*HPitem*/		Instantiate(HPitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 				else if(a>=11 && a<=20){/*Bomb*/		Instantiate(Bombitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 				else if(a>=21 && a<=30){/*Fighterhelp*/	Instantiate(Fighterhelpitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 				else if(a>=31 && a<=40){/*Battleship*/	Instantiate(Battleshiphelpitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
@@ -350,6 +354,7 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 			}
 			if((int)Bosshp<=0){
 				Destroy(gameObject);
+				dead = true;
 				
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				Instantiate(Mines,myTransform.position,Mines.rotation);
@@ -358,7 +363,7 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 				int a = Random.Range(0, 100);
 				if(a>=0 && a<=8){/*Money*/		Instantiate(Money,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 				
-				else if(a>=9 && a<=9){/*HPitem*/		Instantiate(HPitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
+				else if(a>=9 && a<=10){/*HPitem*/		Instantiate(HPitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 				else if(a>=11 && a<=20){/*Bomb*/		Instantiate(Bombitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 				
 				
@@ -377,6 +382,7 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 		// and SC appears only if the 0.5 s throttle allows it.
 		if(hit.CompareTag("Special")){
 			Destroy(gameObject);
+			dead = true;
 			
 			if ((Time.time-BoomTime) > 0.5f) {
 				Instantiate(SC, myTransform.position, Quaternion.identity);
@@ -394,7 +400,7 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 			int a = Random.Range(0, 100);
 			if(a>=0 && a<=8){/*Money*/		Instantiate(Money,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 			
-			else if(a>=9 && a<=9){/*HPitem*/		Instantiate(HPitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
+			else if(a>=9 && a<=10){/*HPitem*/		Instantiate(HPitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 			else if(a>=11 && a<=20){/*Bomb*/		Instantiate(Bombitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 			
 			
@@ -424,6 +430,7 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 			}
 			if((int)Bosshp<=0){
 				Destroy(gameObject);
+				dead = true;
 				
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				Instantiate(Mines,myTransform.position,Mines.rotation);
@@ -432,7 +439,7 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 				int a = Random.Range(0, 100);
 				if(a>=0 && a<=8){/*Money*/		Instantiate(Money,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 				
-				else if(a>=9 && a<=9){/*HPitem*/		Instantiate(HPitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
+				else if(a>=9 && a<=10){/*HPitem*/		Instantiate(HPitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 				else if(a>=11 && a<=20){/*Bomb*/		Instantiate(Bombitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 				
 				
@@ -460,6 +467,7 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 			}
 			if((int)Bosshp<=0){
 				Destroy(gameObject);
+				dead = true;
 				
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				Instantiate(Mines,myTransform.position,Mines.rotation);
@@ -468,7 +476,7 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 				int a = Random.Range(0, 100);
 				if(a>=0 && a<=8){/*Money*/		Instantiate(Money,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 				
-				else if(a>=9 && a<=9){/*HPitem*/		Instantiate(HPitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
+				else if(a>=9 && a<=10){/*HPitem*/		Instantiate(HPitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 				else if(a>=11 && a<=20){/*Bomb*/		Instantiate(Bombitem,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
 				
 				
@@ -502,6 +510,7 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 	/// Stays true once set, so the label remains for the rest of this boss's life.
 	/// </summary>
 	bool cheaterDetected;
+	bool dead;
 	float volume = 1.0f;
 	float volumeEFF = 0.7f;
 	

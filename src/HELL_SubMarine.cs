@@ -57,6 +57,7 @@ public class HELL_SubMarine : MonoBehaviour {
 	float StartTime;
 
 	private bool cheaterDetected = false;
+	private bool dead;
 
 	void Start () {
 		// The float overload of Random.Range can return either bound, so Z_Item lies in [24, 28].
@@ -162,14 +163,16 @@ public class HELL_SubMarine : MonoBehaviour {
 	/// repeated in all six.
 	/// </summary>
 	void OnTriggerEnter(Collider hit) {
+		if (dead) return;
 		
 		if (hit.CompareTag ("Flame_thrower")) 
 
 		{
 			// Destroy is deferred until the end of the frame, so myTransform is still readable for
-			// the explosion, sound and item positions below. Another trigger reaching this object
-			// in the same step would run its branch as well.
+			// the explosion, sound and item positions below. dead keeps another trigger in the
+			// same step from running its branch as well.
 			Destroy (gameObject);
+			dead = true;
 			Instantiate (expPrefab, myTransform.position, Quaternion.identity);
 
 
@@ -196,7 +199,7 @@ public class HELL_SubMarine : MonoBehaviour {
 				
 				// Items spawn at the submarine's x and y but at depth Z_Item.
 				Instantiate (SCOREitem, new Vector3 (myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
-			} else if (itemSetting >= 22 && itemSetting <= 21) {    
+			} else if (itemSetting >= 21 && itemSetting <= 22) {    
 				
 				Instantiate (HPitem, new Vector3 (myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
 			} else if (itemSetting >= 24 && itemSetting <= 25) { 
@@ -241,6 +244,7 @@ public class HELL_SubMarine : MonoBehaviour {
 		if (hit.CompareTag ("Meteo")) 
 		{
 			Destroy (gameObject);
+			dead = true;
 			Instantiate (expPrefab, myTransform.position, Quaternion.identity);
 
 
@@ -257,7 +261,7 @@ public class HELL_SubMarine : MonoBehaviour {
 			if (itemSetting >= 0 && itemSetting <= 20 ) {
 				
 				Instantiate (SCOREitem, new Vector3 (myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
-			} else if (itemSetting >= 22 && itemSetting <= 21) { 
+			} else if (itemSetting >= 21 && itemSetting <= 22) { 
 				
 				Instantiate (HPitem, new Vector3 (myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
 			} else if (itemSetting >= 24 && itemSetting <= 25) {  
@@ -299,6 +303,7 @@ public class HELL_SubMarine : MonoBehaviour {
 		if (hit.CompareTag ("DepthBomb")) 
 		{
 			Destroy (gameObject);
+			dead = true;
 			// Only a depth bomb is used up by the hit. Every other weapon tag leaves the hitting
 			// object in place.
 			Destroy (hit.gameObject);
@@ -317,7 +322,7 @@ public class HELL_SubMarine : MonoBehaviour {
 			if (itemSetting >= 0 && itemSetting <= 20 ) {
 				
 				Instantiate (SCOREitem, new Vector3 (myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
-			} else if (itemSetting >= 22 && itemSetting <= 21) { 
+			} else if (itemSetting >= 21 && itemSetting <= 22) { 
 				
 				Instantiate (HPitem, new Vector3 (myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
 			} else if (itemSetting >= 24 && itemSetting <= 25) {   
@@ -357,6 +362,7 @@ public class HELL_SubMarine : MonoBehaviour {
 		if (hit.CompareTag ("Laser")) 
 		{
 			Destroy (gameObject);
+			dead = true;
 			Instantiate (expPrefab, myTransform.position, Quaternion.identity);
 
 
@@ -373,7 +379,7 @@ public class HELL_SubMarine : MonoBehaviour {
 			if (itemSetting >= 0 && itemSetting <= 20 ) {
 				
 				Instantiate (SCOREitem, new Vector3 (myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
-			} else if (itemSetting >= 22 && itemSetting <= 21) { 
+			} else if (itemSetting >= 21 && itemSetting <= 22) { 
 				
 				Instantiate (HPitem, new Vector3 (myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
 			} else if (itemSetting >= 24 && itemSetting <= 25) {      
@@ -413,6 +419,7 @@ public class HELL_SubMarine : MonoBehaviour {
 		if (hit.CompareTag ("Special")) 
 		{
 			Destroy (gameObject);
+			dead = true;
 			Instantiate (expPrefab, myTransform.position, Quaternion.identity);
 
 
@@ -429,7 +436,7 @@ public class HELL_SubMarine : MonoBehaviour {
 			if (itemSetting >= 0 && itemSetting <= 20 ) {
 				
 				Instantiate (SCOREitem, new Vector3 (myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
-			} else if (itemSetting >= 22 && itemSetting <= 21) { 
+			} else if (itemSetting >= 21 && itemSetting <= 22) { 
 				
 				Instantiate (HPitem, new Vector3 (myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
 			} else if (itemSetting >= 24 && itemSetting <= 25) { 
@@ -467,6 +474,7 @@ public class HELL_SubMarine : MonoBehaviour {
 		}
 		if (hit.CompareTag ("FireMeteo")) {
 			Destroy (gameObject);
+			dead = true;
 			Instantiate (expPrefab, myTransform.position, Quaternion.identity);
 
 
@@ -483,7 +491,7 @@ public class HELL_SubMarine : MonoBehaviour {
 			if (itemSetting >= 0 && itemSetting <= 20 ) {
 				
 				Instantiate (SCOREitem, new Vector3 (myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
-			} else if (itemSetting >= 22 && itemSetting <= 21) { 
+			} else if (itemSetting >= 21 && itemSetting <= 22) { 
 				
 				Instantiate (HPitem, new Vector3 (myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
 			} else if (itemSetting >= 24 && itemSetting <= 25) { 
@@ -522,6 +530,7 @@ public class HELL_SubMarine : MonoBehaviour {
 		if (hit.CompareTag ("SpecialFire")) 
 		{
 			Destroy (gameObject);
+			dead = true;
 			Instantiate (expPrefab, myTransform.position, Quaternion.identity);
 
 			
@@ -538,7 +547,7 @@ public class HELL_SubMarine : MonoBehaviour {
 			if (itemSetting >= 0 && itemSetting <= 20 ) {
 				
 				Instantiate (SCOREitem, new Vector3 (myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
-			} else if (itemSetting >= 22 && itemSetting <= 21) {  
+			} else if (itemSetting >= 21 && itemSetting <= 22) {  
 				
 				Instantiate (HPitem, new Vector3 (myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
 			} else if (itemSetting >= 24 && itemSetting <= 25) {   

@@ -183,6 +183,7 @@ public class HELL_SubMarine_Boss : MonoBehaviour
     //ヘルボス撃破時
     void OnTriggerEnter(Collider hit) //ヘルボストリガー
     {
+        if (dead) return;
         //火炎放射機用
         if (hit.CompareTag("Flame_thrower"))
         {
@@ -212,6 +213,7 @@ public class HELL_SubMarine_Boss : MonoBehaviour
                 // readable for the spawns below it; the same holds for every kill branch in this
                 // method.
                 Destroy(gameObject);
+                dead = true;
                 Instantiate(SC, myTransform.position, Quaternion.identity);
                 Instantiate(Mines, myTransform.position, Mines.rotation);
                 // Score is added only while both BoatMove.hp and BlueBoatMove.B_hp are above zero.
@@ -222,7 +224,7 @@ public class HELL_SubMarine_Boss : MonoBehaviour
                     SCORECON.score += SCORES;
                 }
                 // Random.Range with int arguments excludes the upper bound, so the roll is 0 to
-                // 99. Money takes rolls 0 to 8 (9 in 100) and HP only a roll of 9 (1 in 100). The
+                // 99. Money takes rolls 0 to 8 (9 in 100) and HP rolls 9 and 10 (2 in 100). The
                 // same table is repeated in every kill branch, so a change to the odds must be
                 // made in all six.
                 int Item = Random.Range(0, 100);
@@ -232,7 +234,7 @@ public class HELL_SubMarine_Boss : MonoBehaviour
                     // every item from this boss shares one z between 24 and 28.
                     Instantiate(Money, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
-                else if (Item >= 9 && Item <= 9)
+                else if (Item >= 9 && Item <= 10)
                 {
                     Instantiate(HPitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
@@ -295,6 +297,7 @@ public class HELL_SubMarine_Boss : MonoBehaviour
             if (Bosshp <= 0)
             {
                 Destroy(gameObject);
+                dead = true;
                 Instantiate(SC, myTransform.position, Quaternion.identity);
                 Instantiate(Mines, myTransform.position, Mines.rotation);
                 if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0)
@@ -308,7 +311,7 @@ public class HELL_SubMarine_Boss : MonoBehaviour
                 {
                     Instantiate(Money, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
-                else if (Item >= 9 && Item <= 9)
+                else if (Item >= 9 && Item <= 10)
                 {
                     Instantiate(HPitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
@@ -371,6 +374,7 @@ public class HELL_SubMarine_Boss : MonoBehaviour
             if (Bosshp <= 0)
             {
                 Destroy(this.gameObject);
+                dead = true;
                 Destroy(hit.gameObject);
                 Instantiate(SC, myTransform.position, Quaternion.identity);
                 Instantiate(Mines, myTransform.position, Mines.rotation);
@@ -384,7 +388,7 @@ public class HELL_SubMarine_Boss : MonoBehaviour
                 {
                     Instantiate(Money, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
-                else if (Item >= 9 && Item <= 9)
+                else if (Item >= 9 && Item <= 10)
                 {
                     Instantiate(HPitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
@@ -447,6 +451,7 @@ public class HELL_SubMarine_Boss : MonoBehaviour
             if (Bosshp <= 0)
             {
                 Destroy(gameObject);
+                dead = true;
                 Instantiate(SC, myTransform.position, Quaternion.identity);
                 Instantiate(Mines, myTransform.position, Mines.rotation);
                 if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0)
@@ -459,7 +464,7 @@ public class HELL_SubMarine_Boss : MonoBehaviour
                 {
                     Instantiate(Money, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
-                else if (Item >= 9 && Item <= 9)
+                else if (Item >= 9 && Item <= 10)
                 {
                     Instantiate(HPitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
@@ -510,6 +515,7 @@ public class HELL_SubMarine_Boss : MonoBehaviour
             // it scatters no Mines, and it instantiates SC only when the 0.5 s effect cooldown has
             // passed.
             Destroy(gameObject);
+            dead = true;
             if (Time.time - BoomTime > 0.5f) //エフェクトと
             {
                 Instantiate(SC, myTransform.position, Quaternion.identity);
@@ -530,7 +536,7 @@ public class HELL_SubMarine_Boss : MonoBehaviour
             {
                 Instantiate(Money, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
             }
-            else if (Item >= 9 && Item <= 9)
+            else if (Item >= 9 && Item <= 10)
             {
                 Instantiate(HPitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
             }
@@ -592,6 +598,7 @@ public class HELL_SubMarine_Boss : MonoBehaviour
             if (Bosshp <= 0)
             {
                 Destroy(gameObject);
+                dead = true;
                 Instantiate(SC, myTransform.position, Quaternion.identity);
                 Instantiate(Mines, myTransform.position, Mines.rotation);
                 if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0)
@@ -604,7 +611,7 @@ public class HELL_SubMarine_Boss : MonoBehaviour
                 {
                     Instantiate(Money, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
-                else if (Item >= 9 && Item <= 9)
+                else if (Item >= 9 && Item <= 10)
                 {
                     Instantiate(HPitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
@@ -666,6 +673,7 @@ public class HELL_SubMarine_Boss : MonoBehaviour
             if (Bosshp <= 0)
             {
                 Destroy(gameObject);
+                dead = true;
                 Instantiate(SC, myTransform.position, Quaternion.identity);
                 Instantiate(Mines, myTransform.position, Mines.rotation);
                 if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0)
@@ -678,7 +686,7 @@ public class HELL_SubMarine_Boss : MonoBehaviour
                 {
                     Instantiate(Money, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
-                else if (Item >= 9 && Item <= 9)
+                else if (Item >= 9 && Item <= 10)
                 {
                     Instantiate(HPitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
@@ -731,6 +739,7 @@ public class HELL_SubMarine_Boss : MonoBehaviour
     /// Set by the detector callback and never cleared, so the label stays for this boss's lifetime.
     /// </summary>
     private bool cheaterDetected;
+    private bool dead;
     void OnGUI()
     {
         if (cheaterDetected)

@@ -209,6 +209,7 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
 
     void OnTriggerEnter(Collider hit)
     {
+        if (dead) return;
         if (hit.CompareTag("Flame_thrower"))
         {
             Bosshp -= 1;
@@ -232,6 +233,7 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
                 // Destroy only takes effect at the end of the frame, so myTransform is still
                 // readable for the spawns below. Each kill path relies on this.
                 Destroy(gameObject);
+                dead = true;
                 Instantiate(SC, myTransform.position, Quaternion.identity);
                 // The boss leaves its Mines prefab behind on every damage kill, in addition to the
                 // random drop.
@@ -244,7 +246,7 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
                 }
                 int randomNumber;
                 // Range(0, 100) with ints yields 0..99. Money takes 0..8 (9 in 100) and HPitem
-                // only 9 (1 in 100). The ten-wide bands 11..90 each give 10 in 100, and Fireitem
+                // 9..10 (2 in 100). The ten-wide bands 11..90 each give 10 in 100, and Fireitem
                 // gets 91..99 (9 in 100).
                 randomNumber = Random.Range(0, 100);
                 if (randomNumber >= 0 && randomNumber <= 8)
@@ -252,7 +254,7 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
                     // Drops use the boss's x and y but a fixed depth, Z_Item, chosen at spawn.
                     Instantiate(Money, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
-                else if (randomNumber >= 9 && randomNumber <= 9)
+                else if (randomNumber >= 9 && randomNumber <= 10)
                 {
                     Instantiate(HPitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
@@ -310,6 +312,7 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
             if ((int)Bosshp <= 0)
             {
                 Destroy(gameObject);
+                dead = true;
                 Instantiate(SC, myTransform.position, Quaternion.identity);
                 Instantiate(Mines, myTransform.position, Mines.rotation);
                 if ((int)BoatMove.hp > 0 && (int)BlueBoatMove.B_hp > 0)
@@ -324,7 +327,7 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
                 {
                     Instantiate(Money, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
-                else if (randomNumber >= 9 && randomNumber <= 9)
+                else if (randomNumber >= 9 && randomNumber <= 10)
                 {
                     Instantiate(HPitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
@@ -385,6 +388,7 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
             if ((int)Bosshp <= 0)
             {
                 Destroy(gameObject);
+                dead = true;
                 // The bomb was already destroyed when the hit was taken, so this second call
                 // targets the same object again.
                 Destroy(hit.gameObject);
@@ -400,7 +404,7 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
                 {
                     Instantiate(Money, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
-                else if (randomNumber >= 9 && randomNumber <= 9)
+                else if (randomNumber >= 9 && randomNumber <= 10)
                 {
                     Instantiate(HPitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
@@ -458,6 +462,7 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
             if ((int)Bosshp <= 0)
             {
                 Destroy(gameObject);
+                dead = true;
                 Instantiate(SC, myTransform.position, Quaternion.identity);
                 Instantiate(Mines, myTransform.position, Mines.rotation);
                 if ((int)BoatMove.hp > 0 && (int)BlueBoatMove.B_hp > 0)
@@ -470,7 +475,7 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
                 {
                     Instantiate(Money, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
-                else if (randomNumber >= 9 && randomNumber <= 9)
+                else if (randomNumber >= 9 && randomNumber <= 10)
                 {
                     Instantiate(HPitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
@@ -518,6 +523,7 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
         if (hit.CompareTag("Special"))
         {
             Destroy(gameObject);
+            dead = true;
             if (Time.time - BoomTime > 0.5f)
             {
                 Instantiate(SC, myTransform.position, Quaternion.identity);
@@ -539,7 +545,7 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
             {
                 Instantiate(Money, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
             }
-            else if (randomNumber >= 9 && randomNumber <= 9)
+            else if (randomNumber >= 9 && randomNumber <= 10)
             {
                 Instantiate(HPitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
             }
@@ -598,6 +604,7 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
             if ((int)Bosshp <= 0)
             {
                 Destroy(gameObject);
+                dead = true;
                 Instantiate(SC, myTransform.position, Quaternion.identity);
                 Instantiate(Mines, myTransform.position, Mines.rotation);
                 if ((int)BoatMove.hp > 0 && (int)BlueBoatMove.B_hp > 0)
@@ -610,7 +617,7 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
                 {
                     Instantiate(Money, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
-                else if (randomNumber >= 9 && randomNumber <= 9)
+                else if (randomNumber >= 9 && randomNumber <= 10)
                 {
                     Instantiate(HPitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
@@ -669,6 +676,7 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
             if ((int)Bosshp <= 0)
             {
                 Destroy(gameObject);
+                dead = true;
                 Instantiate(SC, myTransform.position, Quaternion.identity);
                 Instantiate(Mines, myTransform.position, Mines.rotation);
                 if ((int)BoatMove.hp > 0 && (int)BlueBoatMove.B_hp > 0)
@@ -681,7 +689,7 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
                 {
                     Instantiate(Money, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
-                else if (randomNumber >= 9 && randomNumber <= 9)
+                else if (randomNumber >= 9 && randomNumber <= 10)
                 {
                     Instantiate(HPitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
                 }
@@ -729,6 +737,7 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
     /// this boss's life.
     /// </summary>
     bool cheaterDetected;
+    bool dead;
     void OnGUI()
     {
         if (cheaterDetected)

@@ -63,6 +63,7 @@ public class Mid_SubMarine : MonoBehaviour {
 	float volume = 0.3f;
 	float volumeEFF = 0.7f;
 	bool cheaterDetected;
+	bool dead;
 	/// <summary>
 	/// Starting on the right half (x &gt; 0) means moving left, so speed is negated. Starting at x
 	/// &lt;= 0 keeps speed positive and mirrors the sprite on x so it faces right.
@@ -134,6 +135,7 @@ public class Mid_SubMarine : MonoBehaviour {
 	/// one block runs per call.
 	/// </summary>
 	void OnTriggerEnter (Collider hit) {
+		if (dead) return;
 		if (hit.CompareTag ("Flame_thrower")) {
 			Midhp -= 1;
 			if (Time.time - BoomTime > 0.5f) {
@@ -157,13 +159,14 @@ public class Mid_SubMarine : MonoBehaviour {
 				// Destroy takes effect at the end of the frame, so myTransform.position is still
 				// readable for the explosion and drop spawned below.
 				Destroy (gameObject);
+				dead = true;
 				Instantiate (scexpPrefab, myTransform.position, Quaternion.identity);
 				// The roll is 0..99. Values 0..20 (21 in 100) give SCOREitem, and each later
 				// branch covers two values. A roll of 53 or more spawns nothing.
 				int rand = UnityEngine.Random.Range (0, 100);
 				if (rand >=0 && rand <21) {
 					Instantiate (SCOREitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
-				} else if (rand >= 22 && rand < 22) {
+				} else if (rand >= 21 && rand < 23) {
 					Instantiate (HPitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
 				} else if (rand >= 24 && rand < 26) {
 					Instantiate (Bombitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
@@ -203,11 +206,12 @@ public class Mid_SubMarine : MonoBehaviour {
 					SCORECON.score = (ObscuredInt)((int)SCORECON.score + 0500);
 				}
 				Destroy (gameObject);
+				dead = true;
 				Instantiate (scexpPrefab, myTransform.position, Quaternion.identity);
 				int rand = UnityEngine.Random.Range (0, 100);
 				if (rand >=0 && rand <21) {
 					Instantiate (SCOREitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
-				} else if (rand >= 22 && rand < 22) {
+				} else if (rand >= 21 && rand < 23) {
 					Instantiate (HPitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item),  Quaternion.identity);
 				} else if (rand >= 24 && rand < 26) {
 					Instantiate (Bombitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item),  Quaternion.identity);
@@ -250,11 +254,12 @@ public class Mid_SubMarine : MonoBehaviour {
 					SCORECON.score = (ObscuredInt)((int)SCORECON.score + 0500);
 				}
 				Destroy (gameObject);
+				dead = true;
 				Instantiate (scexpPrefab, myTransform.position, Quaternion.identity);
 				int rand = UnityEngine.Random.Range (0, 100);
 				if (rand >=0 && rand <21) {
 					Instantiate (SCOREitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
-				} else if (rand >= 22 && rand < 22) {
+				} else if (rand >= 21 && rand < 23) {
 					Instantiate (HPitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item),  Quaternion.identity);
 				} else if (rand >= 24 && rand < 26) {
 					Instantiate (Bombitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item),  Quaternion.identity);
@@ -294,11 +299,12 @@ public class Mid_SubMarine : MonoBehaviour {
 					SCORECON.score = (ObscuredInt)((int)SCORECON.score + 0500);
 				}
 				Destroy (gameObject);
+				dead = true;
 				Instantiate (scexpPrefab, myTransform.position, Quaternion.identity);
 				int rand = UnityEngine.Random.Range (0, 100);
 				if (rand >=0 && rand <21) {
 					Instantiate (SCOREitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
-				} else if (rand >= 22 && rand < 22) {
+				} else if (rand >= 21 && rand < 23) {
 					Instantiate (HPitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item),  Quaternion.identity);
 				} else if (rand >= 24 && rand < 26) {
 					Instantiate (Bombitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item),  Quaternion.identity);
@@ -327,6 +333,7 @@ public class Mid_SubMarine : MonoBehaviour {
 		// The large explosion here is still gated by the 0.5-second BoomTime throttle.
 		if (hit.CompareTag ("Special")) {
 			Destroy (gameObject);
+			dead = true;
 			if (Time.time - BoomTime > 0.5f) {
 				Instantiate (scexpPrefab, myTransform.position, Quaternion.identity);
 				BoomTime = Time.time;
@@ -342,7 +349,7 @@ public class Mid_SubMarine : MonoBehaviour {
 			int rand = UnityEngine.Random.Range (0, 100);
 			if (rand >=0 && rand <21) {
 				Instantiate (SCOREitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
-			} else if (rand >= 22 && rand < 22) {
+			} else if (rand >= 21 && rand < 23) {
 				Instantiate (HPitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item),  Quaternion.identity);
 			} else if (rand >= 24 && rand < 26) {
 				Instantiate (Bombitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item),  Quaternion.identity);
@@ -383,11 +390,12 @@ public class Mid_SubMarine : MonoBehaviour {
 					SCORECON.score = (ObscuredInt)((int)SCORECON.score + 0500);
 				}
 				Destroy (gameObject);
+				dead = true;
 				Instantiate (scexpPrefab, myTransform.position, Quaternion.identity);
 				int rand = UnityEngine.Random.Range (0, 100);
 				if (rand >=0 && rand <21) {
 					Instantiate (SCOREitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
-				} else if (rand >= 22 && rand < 22) {
+				} else if (rand >= 21 && rand < 23) {
 					Instantiate (HPitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item),  Quaternion.identity);
 				} else if (rand >= 24 && rand < 26) {
 					Instantiate (Bombitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item),  Quaternion.identity);
@@ -427,11 +435,12 @@ public class Mid_SubMarine : MonoBehaviour {
 					SCORECON.score = (ObscuredInt)((int)SCORECON.score + 0500);
 				}
 				Destroy (gameObject);
+				dead = true;
 				Instantiate (scexpPrefab, myTransform.position, Quaternion.identity);
 				int rand = UnityEngine.Random.Range (0, 100);
 				if (rand >=0 && rand <21) {
 					Instantiate (SCOREitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item), Quaternion.identity);
-				} else if (rand >= 22 && rand < 22) {
+				} else if (rand >= 21 && rand < 23) {
 					Instantiate (HPitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item),  Quaternion.identity);
 				} else if (rand >= 24 && rand < 26) {
 					Instantiate (Bombitem, new Vector3(myTransform.position.x, myTransform.position.y, Z_Item),  Quaternion.identity);

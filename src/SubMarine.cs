@@ -142,11 +142,13 @@ public class SubMarine : MonoBehaviour {
     /// score, item roll. A collider has a single tag, so at most one branch runs per call.
     /// </summary>
     void OnTriggerEnter (Collider hit) {
+		if (dead) return;
 		if (hit.CompareTag ("Flame_thrower")) { 
          // Destroy is deferred to the end of the frame, so myTransform stays readable for the rest
-         // of the handler. Two triggers in the same frame each run a full branch, adding score and
-         // rolling items twice.
+         // of the handler. dead stops a second trigger in the same frame from scoring and rolling
+         // items again.
          Destroy(gameObject);
+         dead = true;
          Instantiate(expPrefab, myTransform.position , Quaternion.identity );
 
 		 // The blast sound plays only if more than 0.2 s have passed since spawn or the last
@@ -193,6 +195,7 @@ public class SubMarine : MonoBehaviour {
                 // Meteo
 		if (hit.CompareTag ("Meteo")) { 
 			Destroy(gameObject);
+			dead = true;
 			Instantiate(expPrefab, myTransform.position , Quaternion.identity );
 			       
 			if(Time.time - StartTime > 0.2f) { AudioSource.PlayClipAtPoint (BlastingEFF, myTransform.position, volumeEFF);  
@@ -233,6 +236,7 @@ public class SubMarine : MonoBehaviour {
 		// Depth_Bomb
 		if (hit.CompareTag ("DepthBomb")) { 
 			Destroy(gameObject);
+			dead = true;
 			// Only a depth bomb is consumed by the hit. The other weapon objects are left in place
 			// and can go on to hit more targets.
 			Destroy(hit.gameObject);
@@ -276,6 +280,7 @@ public class SubMarine : MonoBehaviour {
             
 		if (hit.CompareTag ("Laser")) { 
 			Destroy(gameObject);
+			dead = true;
 			Instantiate(expPrefab, myTransform.position , Quaternion.identity );
 			
 			if(Time.time - StartTime > 0.2f) { 
@@ -316,6 +321,7 @@ public class SubMarine : MonoBehaviour {
 
 		if (hit.CompareTag ("Special")) { 
 			Destroy(gameObject);
+			dead = true;
 			Instantiate(expPrefab, myTransform.position , Quaternion.identity );
 			
 			if(Time.time - StartTime > 0.2f) { AudioSource.PlayClipAtPoint (BlastingEFF, myTransform.position, volumeEFF);  
@@ -357,6 +363,7 @@ public class SubMarine : MonoBehaviour {
 		// Meteo
 		if (hit.CompareTag ("FireMeteo")) { 
 			Destroy(gameObject);
+			dead = true;
 			Instantiate(expPrefab, myTransform.position , Quaternion.identity );
 			       
 			if(Time.time - StartTime > 0.2f) { 
@@ -397,6 +404,7 @@ public class SubMarine : MonoBehaviour {
 
 		if (hit.CompareTag ("SpecialFire")) { 
 			Destroy(gameObject);
+			dead = true;
 			Instantiate(expPrefab, myTransform.position , Quaternion.identity );
 			
 			if(Time.time - StartTime > 0.2f) { 
@@ -450,6 +458,7 @@ public class SubMarine : MonoBehaviour {
         /// of this sub.
         /// </summary>
         bool cheaterDetected;
+        bool dead;
 
     /// <summary>
     /// OnGUI may run several times per frame; the label is drawn on each pass while the flag is

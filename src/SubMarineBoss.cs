@@ -139,6 +139,7 @@ public class SubMarineBoss : MonoBehaviour {
 	/// sequence.
 	/// </summary>
 	void OnTriggerEnter(Collider hit){
+		if (dead) return;
 		if (hit.CompareTag ("Flame_thrower")) {
 			Bosshp = Bosshp-1;
 			// Example: a hit at 1.0 s spawns an explosion. Hits at 1.3 s and 1.45 s spawn none,
@@ -156,6 +157,7 @@ public class SubMarineBoss : MonoBehaviour {
 				// Unity defers Destroy to the end of the frame, so myTransform is still readable
 				// by the Instantiate calls that follow.
 				Destroy(gameObject);
+				dead = true;
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				Instantiate(Mines, myTransform.position, Mines.rotation);
 				// The 700 points are awarded only while both BoatMove.hp and BlueBoatMove.B_hp are
@@ -203,6 +205,7 @@ public class SubMarineBoss : MonoBehaviour {
 			// first.
 			if(Bosshp <= 0){
 				Destroy(gameObject);
+				dead = true;
 				Instantiate(Mines, myTransform.position, Mines.rotation);
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				if(BoatMove.hp >0 && BlueBoatMove.B_hp >0){
@@ -246,6 +249,7 @@ public class SubMarineBoss : MonoBehaviour {
 			}
 			if(Bosshp <= 0){
 				Destroy(gameObject);
+				dead = true;
 				Destroy(hit.gameObject);
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				Instantiate(Mines, myTransform.position, Mines.rotation);
@@ -288,6 +292,7 @@ public class SubMarineBoss : MonoBehaviour {
 			}
 			if(Bosshp <= 0){
 				Destroy(gameObject);
+				dead = true;
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				Instantiate(Mines, myTransform.position, Mines.rotation);
 				if(BoatMove.hp >0 && BlueBoatMove.B_hp >0){
@@ -321,6 +326,7 @@ public class SubMarineBoss : MonoBehaviour {
 		// if 0.5 s have passed since the last explosion, and the score and item drop still happen.
 		if (hit.CompareTag ("Special")) {
 			Destroy(gameObject);
+			dead = true;
 			if(Time.time - BoomTime > 0.5){
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				BoomTime = Time.time;
@@ -370,6 +376,7 @@ public class SubMarineBoss : MonoBehaviour {
 			// Damage of 3 can take Bosshp below zero. The <= 0 test still catches it.
 			if(Bosshp <= 0){
 				Destroy(gameObject);
+				dead = true;
 				Instantiate(Mines, myTransform.position, Mines.rotation);
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				if(BoatMove.hp >0 && BlueBoatMove.B_hp >0){
@@ -412,6 +419,7 @@ public class SubMarineBoss : MonoBehaviour {
 			}
 			if(Bosshp <= 0){
 				Destroy(gameObject);
+				dead = true;
 				Instantiate(Mines, myTransform.position, Mines.rotation);
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				if(BoatMove.hp >0 && BlueBoatMove.B_hp >0){
@@ -457,6 +465,7 @@ public class SubMarineBoss : MonoBehaviour {
 	/// lifetime.
 	/// </summary>
 	private bool cheaterDetected = false;
+	private bool dead;
 	/// <summary>
 	/// OnGUI runs every GUI event, so the label is drawn each time while the flag is set.
 	/// </summary>

@@ -152,6 +152,7 @@ public class SubMarineBoss_Misail : MonoBehaviour {
 	}
 	
 	void OnTriggerEnter (Collider hit){
+		if (dead) return;
 		// Each block checks one tag. A collider carries a single tag, so only one block runs per
 		// contact.
 		if (hit.CompareTag ("Flame_thrower")) {
@@ -172,6 +173,7 @@ public class SubMarineBoss_Misail : MonoBehaviour {
 				// Destroy is deferred until the end of the frame, so myTransform.position below is
 				// still valid for placing SC, Mines and the pickup.
 				Destroy (this.gameObject);
+				dead = true;
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				Instantiate(Mines, myTransform.position, Mines.rotation);
 				// The 700 points are added only while both player boats have hp above zero.
@@ -223,6 +225,7 @@ public class SubMarineBoss_Misail : MonoBehaviour {
 			}
 			if(Bosshp <=0){
 				Destroy (this.gameObject);
+				dead = true;
 				Instantiate(Mines, myTransform.position, Mines.rotation);
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				if(BoatMove.hp >0){
@@ -270,6 +273,7 @@ public class SubMarineBoss_Misail : MonoBehaviour {
 			}
 			if(Bosshp <=0){
 				Destroy (this.gameObject);
+				dead = true;
 				Destroy(hit.gameObject);
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				Instantiate(Mines, myTransform.position, Mines.rotation);
@@ -317,6 +321,7 @@ public class SubMarineBoss_Misail : MonoBehaviour {
 			}
 			if(Bosshp <=0){
 				Destroy (this.gameObject);
+				dead = true;
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				Instantiate(Mines, myTransform.position, Mines.rotation);
 				if(BoatMove.hp >0){
@@ -355,6 +360,7 @@ public class SubMarineBoss_Misail : MonoBehaviour {
 			// This kills the boss outright whatever Bosshp is. SC is spawned only if 0.5 s have
 			// passed since the last explosion, and no Mines is spawned.
 			Destroy (this.gameObject);
+			dead = true;
 			if(Time.time - BoomTime > 0.5f){
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				BoomTime = Time.time;
@@ -407,6 +413,7 @@ public class SubMarineBoss_Misail : MonoBehaviour {
 			}
 			if(Bosshp <=0){
 				Destroy (this.gameObject);
+				dead = true;
 				Instantiate(Mines, myTransform.position, Mines.rotation);
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				if(BoatMove.hp >0){
@@ -453,6 +460,7 @@ public class SubMarineBoss_Misail : MonoBehaviour {
 			}
 			if(Bosshp <=0){
 				Destroy (this.gameObject);
+				dead = true;
 				Instantiate(Mines, myTransform.position, Mines.rotation);
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				if(BoatMove.hp >0){
@@ -496,6 +504,7 @@ public class SubMarineBoss_Misail : MonoBehaviour {
 	}
 	
 	bool cheaterDetected = false;
+	bool dead;
 	/// <summary>
 	/// The label is drawn on every GUI pass once the detector callback has set the flag.
 	/// </summary>

@@ -61,11 +61,17 @@ public class J28_J31Tests
 		return GameScene.Fill(c);
 	}
 
-	// A player weapon with this tag appears on the target; one frame runs.
-	static GameObject Hit(string tag, Component target)
+	// A player weapon with this tag appears on the target; Hit then runs one frame.
+	static GameObject Aim(string tag, Component target)
 	{
 		GameObject w = GameScene.Body(new GameObject(tag), 0.5f, 0.5f, tag, true);
 		w.transform.position = target.transform.position;
+		return w;
+	}
+
+	static GameObject Hit(string tag, Component target)
+	{
+		GameObject w = Aim(tag, target);
 		Scene.Frame();
 		return w;
 	}
@@ -105,14 +111,17 @@ public class J28_J31Tests
 		Assert.Single(Scene.Named("Firing(Clone)"));
 		Assert.InRange(Assert.Single(Scene.Named("Drop(Clone)")).transform.position.z, 24f, 28f);
 
-		GameObject bomb = Hit("DepthBomb", sub);
+		// A second weapon in the same step finds each sub already dead.
+		GameObject bomb = Aim("DepthBomb", sub);
+		Hit("Laser", sub);
 		Assert.True(sub == null);
 		Assert.True(bomb == null);
 		Assert.Single(Scene.Named("expPrefab(Clone)"));
 		Assert.Contains(blast, Scene.Played);
 		Assert.Equal(100, (int)SCORECON.score);
 
-		Hit("Meteo", hell);
+		Aim("Meteo", hell);
+		Hit("Laser", hell);
 		Assert.True(hell == null);
 		Assert.Equal(400, (int)SCORECON.score);
 
@@ -120,7 +129,8 @@ public class J28_J31Tests
 		Hit("Flame_thrower", mid);
 		Assert.False(mid == null);
 		Assert.True(mid.Fire01.activeSelf);
-		Hit("Flame_thrower", mid);
+		Aim("Flame_thrower", mid);
+		Hit("Laser", mid);
 		Assert.True(mid == null);
 		Assert.Single(Scene.Named("scexpPrefab(Clone)"));
 		Assert.Equal(900, (int)SCORECON.score);
@@ -152,6 +162,21 @@ public class J28_J31Tests
 		List<GameObject> drops = Scene.Named("Drop(Clone)");
 		Assert.NotEmpty(drops);
 		Assert.All(drops, d => Assert.InRange(d.transform.position.z, 24f, 28f));
+	}
+
+	[Theory]
+	[InlineData(typeof(HELL_SubMarine))]
+	[InlineData(typeof(Mid_SubMarine))]
+	public void Sub_kills_can_drop_the_HP_item(Type kind)
+	{
+		Fresh();
+		Transform hp = Scene.Prefab("HPitem").transform;
+		MonoBehaviour sub = null;
+		for (int i = 0; i < 200; i++) kind.GetField("HPitem").SetValue(sub = Enemy(kind, 5, -2, 99), hp);
+		Scene.Frame();
+		Hit("Flame_thrower", sub);
+		Assert.Empty(Scene.Named(kind.Name));
+		Assert.NotEmpty(Scene.Named("HPitem(Clone)"));
 	}
 
 	[Fact]
@@ -205,7 +230,9 @@ public class J28_J31Tests
 		Hit("FireMeteo", boss);
 		Assert.Equal(1, (int)(ObscuredInt)hp.GetValue(boss));
 		Assert.False(boss == null);
-		Hit("Flame_thrower", boss);
+		// A second weapon in the same step finds the boss already dead.
+		Aim("Flame_thrower", boss);
+		Hit("Laser", boss);
 		Assert.True(boss == null);
 		Assert.Equal(score, (int)SCORECON.score);
 		Assert.Single(Scene.Named("SC(Clone)"));
