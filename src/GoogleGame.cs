@@ -118,6 +118,6 @@ public class GoogleGame : MonoBehaviour {
 	}
 	void RANK() {
 
-		((PlayGamesPlatform)Social.Active).ShowLeaderboardUI("LEADERBOARD_ID");
+		((PlayGamesPlatform)Social.Active).ShowLeaderboardUI(leaderboard);
 	}
 }

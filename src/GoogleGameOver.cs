@@ -23,7 +23,7 @@ public class GoogleGameOver : MonoBehaviour {
 		
 		Social.ShowLeaderboardUI ();
 		
-		Social.ReportScore(bestScore, "LEADERBOARD_ID", (bool success) => {
+		Social.ReportScore(bestScore, leaderboard, (bool success) => {
 		});
 		
 		

@@ -25,9 +25,9 @@ public class RANKING : MonoBehaviour {
 
 		bestScore = ObscuredPrefs.GetInt("BESTSCORE");
 
-		((PlayGamesPlatform)Social.Active).ShowLeaderboardUI("LEADERBOARD_ID");
+		((PlayGamesPlatform)Social.Active).ShowLeaderboardUI(leaderboard);
 
-		Social.ReportScore(bestScore, "LEADERBOARD_ID", (bool success) => {
+		Social.ReportScore(bestScore, leaderboard, (bool success) => {
 		});
 	}
 

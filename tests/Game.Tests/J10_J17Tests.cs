@@ -305,6 +305,17 @@ public class J10_J17Tests
 		game.SendMessage("RANK");
 		Assert.Equal(shown + 4, Play.LeaderboardUIShown);
 		Assert.Equal("LEADERBOARD_ID", Play.LastLeaderboardShown);
+
+		// A board set in the inspector is the one reported to and shown.
+		GoogleGameOver over = new GameObject("GoogleGameOver").AddComponent<GoogleGameOver>();
+		over.leaderboard = "BOARD_2"; ranking.leaderboard = "BOARD_3"; game.leaderboard = "BOARD_4";
+		Scene.Frame();
+		Assert.Equal(4321, Play.Scores["BOARD_2"]);
+		ranking.SendMessage("RANK");
+		Assert.Equal(4321, Play.Scores["BOARD_3"]);
+		Assert.Equal("BOARD_3", Play.LastLeaderboardShown);
+		game.SendMessage("RANK");
+		Assert.Equal("BOARD_4", Play.LastLeaderboardShown);
 		Assert.DoesNotContain("Cheater!", Scene.Gui);
 		Assert.Empty(Scene.Errors);
 	}
