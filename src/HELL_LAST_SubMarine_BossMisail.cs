@@ -30,7 +30,7 @@ public class HELL_LAST_SubMarine_BossMisail : MonoBehaviour {
             if(num1<50)
                 Instantiate(minePrefab, myTransform.position, minePrefab.rotation); 
             else
-                Instantiate(minePrefab02, myTransform.position, minePrefab.rotation);
+                Instantiate(minePrefab02, myTransform.position, minePrefab02.rotation);
 
         }
     }
