@@ -89,7 +89,7 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
 
         // The first firing interval is drawn from the protected min and max. Each later one is
         // drawn again in Update.
-        fireTime = Random.Range((float)fireTimeMin, (float)fireTimeMax);
+        fireTime = Random.Range(fireTimeMin, fireTimeMax);
         speed = Random.Range(speedMin, speedMax);
         // A boss spawned right of centre moves left. One spawned at or left of x = 0 keeps a
         // positive speed and is mirrored on x so it faces its direction of travel. The sign flip
@@ -129,7 +129,7 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
                 // Resetting to 0 rather than subtracting fireTime discards any overshoot. Each
                 // interval is measured from the frame that fired.
                 localTime = 0;
-                fireTime = Random.Range((float)fireTimeMin, (float)fireTimeMax);
+                fireTime = Random.Range(fireTimeMin, fireTimeMax);
                 if (Lidx < 75)
                 {
                     Instantiate(minePrefab, myTransform.position, minePrefab.rotation);
@@ -226,9 +226,8 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
                 AudioSource.PlayClipAtPoint(BlastingEFF, myTransform.position, volumeEFF);
                 StartTime = Time.time;
             }
-            // Bosshp is protected, so it is read through an int cast for the comparison. Any value
-            // of 0 or below counts as dead.
-            if ((int)Bosshp <= 0)
+            // Any value of 0 or below counts as dead.
+            if (Bosshp <= 0)
             {
                 // Destroy only takes effect at the end of the frame, so myTransform is still
                 // readable for the spawns below. Each kill path relies on this.
@@ -240,9 +239,9 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
                 Instantiate(Mines, myTransform.position, Mines.rotation);
                 // Points are awarded only while both BoatMove.hp and BlueBoatMove.B_hp are above
                 // 0. A kill after either boat is down still drops items but adds no score.
-                if ((int)BoatMove.hp > 0 && (int)BlueBoatMove.B_hp > 0)
+                if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0)
                 {
-                    SCORECON.score += (int)SCORES;
+                    SCORECON.score += SCORES;
                 }
                 int randomNumber;
                 // Range(0, 100) with ints yields 0..99. Money takes 0..8 (9 in 100) and HPitem
@@ -309,15 +308,15 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
                 AudioSource.PlayClipAtPoint(BlastingEFF, myTransform.position, volumeEFF);
                 StartTime = Time.time;
             }
-            if ((int)Bosshp <= 0)
+            if (Bosshp <= 0)
             {
                 Destroy(gameObject);
                 dead = true;
                 Instantiate(SC, myTransform.position, Quaternion.identity);
                 Instantiate(Mines, myTransform.position, Mines.rotation);
-                if ((int)BoatMove.hp > 0 && (int)BlueBoatMove.B_hp > 0)
+                if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0)
                 {
-                    SCORECON.score += (int)SCORES;
+                    SCORECON.score += SCORES;
                 }
                 int randomNumber;
                 // This uses the same drop table as the Flame_thrower branch. Change every copy
@@ -385,7 +384,7 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
                 AudioSource.PlayClipAtPoint(BlastingEFF, myTransform.position, volumeEFF);
                 StartTime = Time.time;
             }
-            if ((int)Bosshp <= 0)
+            if (Bosshp <= 0)
             {
                 Destroy(gameObject);
                 dead = true;
@@ -394,9 +393,9 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
                 Destroy(hit.gameObject);
                 Instantiate(SC, myTransform.position, Quaternion.identity);
                 Instantiate(Mines, myTransform.position, Mines.rotation);
-                if ((int)BoatMove.hp > 0 && (int)BlueBoatMove.B_hp > 0)
+                if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0)
                 {
-                    SCORECON.score += (int)SCORES;
+                    SCORECON.score += SCORES;
                 }
                 int randomNumber;
                 randomNumber = Random.Range(0, 100);
@@ -459,15 +458,15 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
                 AudioSource.PlayClipAtPoint(BlastingEFF, myTransform.position, volumeEFF);
                 StartTime = Time.time;
             }
-            if ((int)Bosshp <= 0)
+            if (Bosshp <= 0)
             {
                 Destroy(gameObject);
                 dead = true;
                 Instantiate(SC, myTransform.position, Quaternion.identity);
                 Instantiate(Mines, myTransform.position, Mines.rotation);
-                if ((int)BoatMove.hp > 0 && (int)BlueBoatMove.B_hp > 0)
+                if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0)
                 {
-                    SCORECON.score += (int)SCORES;
+                    SCORECON.score += SCORES;
                 }
                 int randomNumber;
                 randomNumber = Random.Range(0, 100);
@@ -535,9 +534,9 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
                 AudioSource.PlayClipAtPoint(BlastingEFF, myTransform.position, volumeEFF);
                 StartTime = Time.time;
             }
-            if ((int)BoatMove.hp > 0 && (int)BlueBoatMove.B_hp > 0)
+            if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0)
             {
-                SCORECON.score += (int)SCORES;
+                SCORECON.score += SCORES;
             }
             int randomNumber;
             randomNumber = Random.Range(0, 100);
@@ -601,15 +600,15 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
                 AudioSource.PlayClipAtPoint(BlastingEFF, myTransform.position, volumeEFF);
                 StartTime = Time.time;
             }
-            if ((int)Bosshp <= 0)
+            if (Bosshp <= 0)
             {
                 Destroy(gameObject);
                 dead = true;
                 Instantiate(SC, myTransform.position, Quaternion.identity);
                 Instantiate(Mines, myTransform.position, Mines.rotation);
-                if ((int)BoatMove.hp > 0 && (int)BlueBoatMove.B_hp > 0)
+                if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0)
                 {
-                    SCORECON.score += (int)SCORES;
+                    SCORECON.score += SCORES;
                 }
                 int randomNumber;
                 randomNumber = Random.Range(0, 100);
@@ -673,15 +672,15 @@ public class HELL_SubMarine_Boss_Misail : MonoBehaviour
                 AudioSource.PlayClipAtPoint(BlastingEFF, myTransform.position, volumeEFF);
                 StartTime = Time.time;
             }
-            if ((int)Bosshp <= 0)
+            if (Bosshp <= 0)
             {
                 Destroy(gameObject);
                 dead = true;
                 Instantiate(SC, myTransform.position, Quaternion.identity);
                 Instantiate(Mines, myTransform.position, Mines.rotation);
-                if ((int)BoatMove.hp > 0 && (int)BlueBoatMove.B_hp > 0)
+                if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0)
                 {
-                    SCORECON.score += (int)SCORES;
+                    SCORECON.score += SCORES;
                 }
                 int randomNumber;
                 randomNumber = Random.Range(0, 100);
