@@ -176,7 +176,7 @@ public class HELL_ITEM_SubMarine : MonoBehaviour {
 			
 			// Points are given only while both BoatMove.hp and BlueBoatMove.B_hp are above 0. For
 			// example, five hits add 1500.
-			if((int)BoatMove.hp > 0 && (int)BlueBoatMove.B_hp > 0)		
+			if(BoatMove.hp > 0 && BlueBoatMove.B_hp > 0)		
 				SCORECON.score += 300;
 		}
 
@@ -194,7 +194,7 @@ public class HELL_ITEM_SubMarine : MonoBehaviour {
 				StartTime = Time.time;
 			}
 			
-			if((int)BoatMove.hp > 0 && (int)BlueBoatMove.B_hp > 0)		
+			if(BoatMove.hp > 0 && BlueBoatMove.B_hp > 0)		
 				SCORECON.score += 300;
 		}
 
@@ -215,7 +215,7 @@ public class HELL_ITEM_SubMarine : MonoBehaviour {
 				StartTime = Time.time;
 			}
 			
-			if((int)BoatMove.hp > 0 && (int)BlueBoatMove.B_hp > 0)		
+			if(BoatMove.hp > 0 && BlueBoatMove.B_hp > 0)		
 				SCORECON.score += 300;
 		}
 
@@ -233,7 +233,7 @@ public class HELL_ITEM_SubMarine : MonoBehaviour {
 				StartTime = Time.time;
 			}
 			
-			if((int)BoatMove.hp > 0 && (int)BlueBoatMove.B_hp > 0)		
+			if(BoatMove.hp > 0 && BlueBoatMove.B_hp > 0)		
 				SCORECON.score += 300;
 		}
 
@@ -251,7 +251,7 @@ public class HELL_ITEM_SubMarine : MonoBehaviour {
 				StartTime = Time.time;
 			}
 			
-			if((int)BoatMove.hp > 0 && (int)BlueBoatMove.B_hp > 0)		
+			if(BoatMove.hp > 0 && BlueBoatMove.B_hp > 0)		
 				SCORECON.score += 300;
 		}
 
@@ -269,7 +269,7 @@ public class HELL_ITEM_SubMarine : MonoBehaviour {
 				StartTime = Time.time;
 			}
 			
-			if((int)BoatMove.hp > 0 && (int)BlueBoatMove.B_hp > 0)		
+			if(BoatMove.hp > 0 && BlueBoatMove.B_hp > 0)		
 				SCORECON.score += 300;
 		}
 
@@ -287,7 +287,7 @@ public class HELL_ITEM_SubMarine : MonoBehaviour {
 				StartTime = Time.time;
 			}
 			
-			if((int)BoatMove.hp > 0 && (int)BlueBoatMove.B_hp > 0)		
+			if(BoatMove.hp > 0 && BlueBoatMove.B_hp > 0)		
 				SCORECON.score += 300;
 		}
 	}

@@ -12,7 +12,7 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 {
 
 	/// <summary>
-	/// Hit points are held as ObscuredInt; the (int) casts below read the plain value. FireMeteo
+	/// Hit points are held as ObscuredInt and compared as a plain int. FireMeteo
 	/// and SpecialFire take 3 at once, so the value can pass below zero, which is why every check
 	/// uses &lt;= 0.
 	/// </summary>
@@ -161,8 +161,8 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 
 		// These only ever activate the fire effects. Both stay on for the rest of the boss's life,
 		// even though the check repeats every frame.
-		if((int)Bosshp<=4){Fire01.SetActive(true);}
-		if((int)Bosshp<=1){Fire02.SetActive(true);}
+		if(Bosshp<=4){Fire01.SetActive(true);}
+		if(Bosshp<=1){Fire02.SetActive(true);}
 		
 		// Mine timer. It resets to zero rather than subtracting fireTime, so the time beyond the
 		// threshold in that frame is dropped.
@@ -229,7 +229,7 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 			}
 			// The death branch is the same in every damaging tag block, so a change to rewards or
 			// drops must be made in each block.
-			if((int)Bosshp<=0){
+			if(Bosshp<=0){
 				// Destroy is deferred until the end of the frame, so myTransform.position is still
 				// valid for the spawns below.
 				Destroy(gameObject);
@@ -239,7 +239,7 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 				Instantiate(Mines,myTransform.position,Mines.rotation);
 				// 1500 points are added only while both BoatMove.hp and BlueBoatMove.B_hp are
 				// above zero.
-				if((int)BoatMove.hp>0&&(int)BlueBoatMove.B_hp>0){
+				if(BoatMove.hp>0&&BlueBoatMove.B_hp>0){
 					SCORECON.score=SCORECON.score+1500;}
 				// a is 0..99. For example, 0..8 is 9 values for a 9% chance of Money, 9..10 is
 				// 2% for HPitem, and each ten-value band such as 11..20 is 10%.
@@ -276,13 +276,13 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 				AudioSource.PlayClipAtPoint(BlastingEFF, myTransform.position,volumeEFF);		
 				StartTime=Time.time;
 			}
-			if((int)Bosshp<=0){
+			if(Bosshp<=0){
 				Destroy(gameObject);
 				dead = true;
 				
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				Instantiate(Mines,myTransform.position,Mines.rotation);
-				if((int)BoatMove.hp>0&&(int)BlueBoatMove.B_hp>0){
+				if(BoatMove.hp>0&&BlueBoatMove.B_hp>0){
 					SCORECON.score=SCORECON.score+1500;}
 				int a = Random.Range(0, 100);
 				if(a>=0 && a<=8){/*Money*/		Instantiate(Money,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
@@ -315,13 +315,13 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 				AudioSource.PlayClipAtPoint(BlastingEFF, myTransform.position,volumeEFF);			
 				StartTime=Time.time;
 			}
-			if((int)Bosshp<=0){
+			if(Bosshp<=0){
 				Destroy(gameObject);
 				dead = true;
 				Destroy(hit.gameObject);
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				Instantiate(Mines,myTransform.position,Mines.rotation);
-				if((int)BoatMove.hp>0&&(int)BlueBoatMove.B_hp>0){
+				if(BoatMove.hp>0&&BlueBoatMove.B_hp>0){
 					SCORECON.score=SCORECON.score+1500;}
 				int a = Random.Range(0, 100);
 				if(a>=0 && a<=8){/*Money*/		Instantiate(Money,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
@@ -352,13 +352,13 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 				AudioSource.PlayClipAtPoint(BlastingEFF, myTransform.position,volumeEFF);		
 				StartTime=Time.time;
 			}
-			if((int)Bosshp<=0){
+			if(Bosshp<=0){
 				Destroy(gameObject);
 				dead = true;
 				
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				Instantiate(Mines,myTransform.position,Mines.rotation);
-				if((int)BoatMove.hp>0&&(int)BlueBoatMove.B_hp>0){
+				if(BoatMove.hp>0&&BlueBoatMove.B_hp>0){
 					SCORECON.score=SCORECON.score+1500;}
 				int a = Random.Range(0, 100);
 				if(a>=0 && a<=8){/*Money*/		Instantiate(Money,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
@@ -395,7 +395,7 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 
 			
 			
-			if((int)BoatMove.hp>0&&(int)BlueBoatMove.B_hp>0){
+			if(BoatMove.hp>0&&BlueBoatMove.B_hp>0){
 				SCORECON.score=SCORECON.score+1500;}
 			int a = Random.Range(0, 100);
 			if(a>=0 && a<=8){/*Money*/		Instantiate(Money,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
@@ -428,13 +428,13 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 				AudioSource.PlayClipAtPoint(BlastingEFF, myTransform.position,volumeEFF);		
 				StartTime=Time.time;
 			}
-			if((int)Bosshp<=0){
+			if(Bosshp<=0){
 				Destroy(gameObject);
 				dead = true;
 				
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				Instantiate(Mines,myTransform.position,Mines.rotation);
-				if((int)BoatMove.hp>0&&(int)BlueBoatMove.B_hp>0){
+				if(BoatMove.hp>0&&BlueBoatMove.B_hp>0){
 					SCORECON.score=SCORECON.score+1500;}
 				int a = Random.Range(0, 100);
 				if(a>=0 && a<=8){/*Money*/		Instantiate(Money,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
@@ -465,13 +465,13 @@ public class HELL_LAST_SubMarine_Boss : MonoBehaviour
 				AudioSource.PlayClipAtPoint(BlastingEFF, myTransform.position,volumeEFF);		
 				StartTime=Time.time;
 			}
-			if((int)Bosshp<=0){
+			if(Bosshp<=0){
 				Destroy(gameObject);
 				dead = true;
 				
 				Instantiate(SC, myTransform.position, Quaternion.identity);
 				Instantiate(Mines,myTransform.position,Mines.rotation);
-				if((int)BoatMove.hp>0&&(int)BlueBoatMove.B_hp>0){
+				if(BoatMove.hp>0&&BlueBoatMove.B_hp>0){
 					SCORECON.score=SCORECON.score+1500;}
 				int a = Random.Range(0, 100);
 				if(a>=0 && a<=8){/*Money*/		Instantiate(Money,new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);}
