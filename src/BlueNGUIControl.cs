@@ -93,7 +93,7 @@ public class BlueNGUIControl : MonoBehaviour {
 	
 	// AndroidBack is never set back to true, so once B_hp is 0 or below the back key stays off for
 	// this instance.
-	if((int)BlueBoatMove.B_hp<=0)
+	if(BlueBoatMove.B_hp<=0)
 	{
 	AndroidBack = false;
 	}
@@ -101,7 +101,7 @@ public class BlueNGUIControl : MonoBehaviour {
 	
 	// Shows the game-over panel and hides every control. PlayDeath loads scene 4 after three
 	// seconds.
-	if((int)BlueBoatMove.B_hp<=0)
+	if(BlueBoatMove.B_hp<=0)
 	{
 	StartCoroutine("PlayDeath");
 	this.GAMEOVER.SetActive(true);

@@ -38,9 +38,9 @@ public class BombMissile : MonoBehaviour {
     {
 		// Each stage block refills chargeCount to 6 before the next check runs, so an empty count
 		// moves up only one stage per frame.
-		if( (int)BOOM == 0)
+		if( BOOM == 0)
 		{
-			if((int)chargeCount == 0)
+			if(chargeCount == 0)
 			{
 				BOOM++;
 				chargeCount = 6;
@@ -48,9 +48,9 @@ public class BombMissile : MonoBehaviour {
 				Ship.parent = GameObject.Find("ship").transform;
 			}
 		}
-		if((int)BOOM == 1)
+		if(BOOM == 1)
 		{
-			if ((int)chargeCount == 0 ) 
+			if (chargeCount == 0 ) 
 			{
 				BOOM++;
 				chargeCount = 6;
@@ -60,7 +60,7 @@ public class BombMissile : MonoBehaviour {
 		}
 		// A zero count reaches this block only when the stage was neither 0 nor 1 on entry. The
 		// two decrements take stage 2 back to 0 and the count is refilled.
-		if( (int)chargeCount == 0)
+		if( chargeCount == 0)
 		{
 			chargeCount = 6;
 			BoatMove.WeaponItem = 0;
@@ -77,7 +77,7 @@ public class BombMissile : MonoBehaviour {
 	   	// empty also delays the next shot.
 	   	if(Time.time - StartTime > 0.25f)
   		{
-		  	if( (int)chargeCount > 0)
+		  	if( chargeCount > 0)
 			{
 		     		myTransform.localPosition = new Vector3(0.005f, 0.7f, -0.5f);
 				Instantiate(depthBomb, myTransform.position, depthBomb.rotation);
@@ -92,7 +92,7 @@ public class BombMissile : MonoBehaviour {
 	   	
 		if(Time.time - StartTime > 0.25f)
   		{
-		  	if( (int)chargeCount > 0)
+		  	if( chargeCount > 0)
 			{	
 		     	// Same as Fire but at negative y, so the charge drops on the other side.
 		     	myTransform.localPosition = new Vector3(0.005f, -0.7f, -0.5f);
@@ -155,7 +155,7 @@ public class BombPosi : MonoBehaviour
 	void Update()
 	{
 	// Recharging runs only below 6 and adds one charge at a time, so the count never goes past 6.
-	if( (int)chargeCount < 6 )ChargeUpdate();	
+	if( chargeCount < 6 )ChargeUpdate();	
 	}
 	
 	void Fire()
@@ -163,13 +163,13 @@ public class BombPosi : MonoBehaviour
 	   
 		if(Time.time - StartTime > 0.25f)
   		{
-			if( (int)chargeCount > 0)
+			if( chargeCount > 0)
 			{
 		     	myTransform.localPosition = new Vector3(0.005f, 0.9f, 0.1f);
 				Instantiate(depthBomb, myTransform.position, depthBomb.rotation);
 				chargeCount--;
 		  	}
-			else if( (int)chargeCount <= 0)
+			else if( chargeCount <= 0)
 			{
 				// When empty, the press plays CountOut instead of firing and still restarts the
 				// cooldown.
@@ -184,14 +184,14 @@ public class BombPosi : MonoBehaviour
 	   
 		if(Time.time - StartTime > 0.25f)
   		{
-			if( (int)chargeCount > 0)
+			if( chargeCount > 0)
 			{
 		     	myTransform.localPosition = new Vector3(0.005f, -0.9f, 0.1f);
 				Instantiate(depthBomb2, myTransform.position, depthBomb.rotation);
 				chargeCount--;
 		  	}
 			
-			else if( (int)chargeCount <= 0)
+			else if( chargeCount <= 0)
 			{
 				AudioSource.PlayClipAtPoint(CountOut, myTransform.position);
 			}

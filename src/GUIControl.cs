@@ -9,7 +9,7 @@ public class GUIControl : MonoBehaviour {
 		if (Input.GetButtonUp("Fire1") && guiTexture.HitTest(Input.mousePosition)) {
 			pause = true;
 		}
-		if ((int)BoatMove.hp <= 0) gameOver = true;
+		if (BoatMove.hp <= 0) gameOver = true;
 	}
 	
 	void OnGUI () {
