@@ -21,13 +21,13 @@ public class HELL_LAST_SubMarine_BossMisail : MonoBehaviour {
 	void Update () {
         // Integer Range excludes 100, giving 0-99, so below 50 means even odds for each mine. It
         // is drawn every frame but only read when firing.
-        int num1 = Random.Range(0, 100);
+        int mineRoll = Random.Range(0, 100);
         localTime += Time.deltaTime;
 
         if (localTime > fireTime) {
             localTime = 0f;
             fireTime = Random.Range(fireTimeMin, fireTimeMax);
-            if(num1<50)
+            if(mineRoll<50)
                 Instantiate(minePrefab, myTransform.position, minePrefab.rotation); 
             else
                 Instantiate(minePrefab02, myTransform.position, minePrefab02.rotation);
