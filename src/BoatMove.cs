@@ -82,10 +82,10 @@ public class BoatMove : MonoBehaviour {
         BlastTime = Time.time;
         // Statics on both boat classes are reset together because they outlive the scene and would
         // carry hp and achievement progress into the next run.
-        BlueBoatMove.B_hp = (ObscuredInt)5;
+        BlueBoatMove.B_hp = 5;
         curSpeed = 2.0f;
         StartTime = Time.time;
-        hp = (ObscuredInt)5;
+        hp = 5;
         WeaponItem = 0;
       
 		myTransform = transform;
@@ -108,7 +108,7 @@ public class BoatMove : MonoBehaviour {
         /**************** 도전과제 update 부분 *******************/
         if(RACcount == 0)
         {
-            if(SCORECON.score >= (ObscuredInt)1000)
+            if(SCORECON.score >= 1000)
             {
                 Social.ReportProgress("ACHIEVEMENT_ID_01", 100, (bool success) =>
                 { 
@@ -118,7 +118,7 @@ public class BoatMove : MonoBehaviour {
         }
         if (RACcount == 1)
         {
-            if (SCORECON.score >= (ObscuredInt)5000)
+            if (SCORECON.score >= 5000)
             {
                 Social.ReportProgress("ACHIEVEMENT_ID_02", 100, (bool success) =>
                 { 
@@ -128,7 +128,7 @@ public class BoatMove : MonoBehaviour {
         }
         if (RACcount == 2)
         {
-            if (SCORECON.score >= (ObscuredInt)10000)
+            if (SCORECON.score >= 10000)
             {
                 Social.ReportProgress("ACHIEVEMENT_ID_03", 100, (bool success) =>
                 { 
@@ -138,7 +138,7 @@ public class BoatMove : MonoBehaviour {
         }
         if (RACcount == 3)
         {
-            if (SCORECON.score >= (ObscuredInt)50000)
+            if (SCORECON.score >= 50000)
             {
                 Social.ReportProgress("ACHIEVEMENT_ID_04", 100, (bool success) =>
                 { 
@@ -148,7 +148,7 @@ public class BoatMove : MonoBehaviour {
         }
         if (RACcount == 4)
         {
-            if (SCORECON.score >= (ObscuredInt)100000)
+            if (SCORECON.score >= 100000)
             {
                 Social.ReportProgress("ACHIEVEMENT_ID_05", 100, (bool success) =>
                 { 
@@ -158,7 +158,7 @@ public class BoatMove : MonoBehaviour {
         }
         if (RACcount == 5)
         {
-            if (SCORECON.score >= (ObscuredInt)150000)
+            if (SCORECON.score >= 150000)
             {
                 Social.ReportProgress("ACHIEVEMENT_ID_06", 100, (bool success) =>
                 { 
@@ -168,7 +168,7 @@ public class BoatMove : MonoBehaviour {
         }
         if (RACcount == 6)
         {
-            if (SCORECON.score >= (ObscuredInt)200000)
+            if (SCORECON.score >= 200000)
             {
                 Social.ReportProgress("ACHIEVEMENT_ID_07", 100, (bool success) =>
                { 
@@ -178,7 +178,7 @@ public class BoatMove : MonoBehaviour {
         }
         if (RACcount == 7)
         {
-            if (SCORECON.score >= (ObscuredInt)300000)
+            if (SCORECON.score >= 300000)
             {
                 Social.ReportProgress("ACHIEVEMENT_ID_08", 100, (bool success) =>
                { 
@@ -188,7 +188,7 @@ public class BoatMove : MonoBehaviour {
         }
         if (RACcount == 8)
         {
-            if (SCORECON.score >= (ObscuredInt)400000)
+            if (SCORECON.score >= 400000)
             {
                 Social.ReportProgress("ACHIEVEMENT_ID_09", 100, (bool success) =>
                { 
@@ -198,7 +198,7 @@ public class BoatMove : MonoBehaviour {
         }
         if (RACcount == 9)
         {
-            if (SCORECON.score >= (ObscuredInt)500000)
+            if (SCORECON.score >= 500000)
             {
                 Social.ReportProgress("ACHIEVEMENT_ID_10", 100, (bool success) =>
                { 
@@ -398,7 +398,7 @@ public class BoatMove : MonoBehaviour {
             // (30%).
             if (temp >= 0 && temp <= 10)
             {
-                SCORECON.score = SCORECON.score + (ObscuredInt)500;
+                SCORECON.score = SCORECON.score + 500;
                 Ship = Instantiate (D500, myTransform.position, Quaternion.identity) as Transform;
                 // Effects are parented to the object named "ship" so they follow it; Find runs on
                 // each pickup and needs that object in the scene.
@@ -422,25 +422,25 @@ public class BoatMove : MonoBehaviour {
                 Ship = Instantiate(BOOMDrops, myTransform.position, Quaternion.identity) as Transform;
                 Ship.parent = GameObject.Find("ship").transform;
                 //최대치 보다는 낮을때 획득하면 최대치로 만들어 줌
-                if (BombPosi.chargeCount < (ObscuredInt)6)
-                    BombPosi.chargeCount = (ObscuredInt)6;
+                if (BombPosi.chargeCount < 6)
+                    BombPosi.chargeCount = 6;
 
                 // The bomb refills use < 6 for two counters and <= 6 for the other two; with <=
                 // the BOOM reset also happens when the count is already exactly 6.
-                if (BIG_BOMBPosi.chargeCount <= (ObscuredInt)6)
+                if (BIG_BOMBPosi.chargeCount <= 6)
                 {
-                    BIG_BOMBPosi.chargeCount = (ObscuredInt)6;
-                    BIG_BOMBPosi.BOOM = (ObscuredInt)0;
+                    BIG_BOMBPosi.chargeCount = 6;
+                    BIG_BOMBPosi.BOOM = 0;
                 }
 
-                if (BombMissile.chargeCount <= (ObscuredInt)6)
+                if (BombMissile.chargeCount <= 6)
                 {
-                    BombMissile.chargeCount = (ObscuredInt)6;
-                    BombMissile.BOOM = (ObscuredInt)0;
+                    BombMissile.chargeCount = 6;
+                    BombMissile.BOOM = 0;
                 }
 
-                if (BOmbPosi_Fireball.chargeCount < (ObscuredInt)6)
-                    BOmbPosi_Fireball.chargeCount = (ObscuredInt)6;
+                if (BOmbPosi_Fireball.chargeCount < 6)
+                    BOmbPosi_Fireball.chargeCount = 6;
             }
             else if (temp >= 18 && temp <= 23)
             {
@@ -491,13 +491,13 @@ public class BoatMove : MonoBehaviour {
                 // WeaponItem selects the equipped weapon: 0 bomb, 1 power missile, 2 missile, 3
                 // fireball; Weapon() reads it every frame.
                 WeaponItem = 2;
-                BIG_BOMBPosi.BOOM = (ObscuredInt)0;
-                BIG_BOMBPosi.chargeCount = (ObscuredInt)6;
+                BIG_BOMBPosi.BOOM = 0;
+                BIG_BOMBPosi.chargeCount = 6;
 
-                BOmbPosi_Fireball.BOOM = (ObscuredInt)0;
-                BOmbPosi_Fireball.chargeCount = (ObscuredInt)6;
-                BombMissile.BOOM = (ObscuredInt)0;
-                BombMissile.chargeCount = (ObscuredInt)6;
+                BOmbPosi_Fireball.BOOM = 0;
+                BOmbPosi_Fireball.chargeCount = 6;
+                BombMissile.BOOM = 0;
+                BombMissile.chargeCount = 6;
             }
             else if (temp >= 48 && temp <= 53)
             {
@@ -505,13 +505,13 @@ public class BoatMove : MonoBehaviour {
                 Ship = Instantiate(BOOMDrops_P, myTransform.position, Quaternion.identity) as Transform;
                     Ship.parent = GameObject.Find("ship").transform;
                     WeaponItem = 1;
-                    BIG_BOMBPosi.BOOM = (ObscuredInt)0;
-                    BIG_BOMBPosi.chargeCount = (ObscuredInt)6;
+                    BIG_BOMBPosi.BOOM = 0;
+                    BIG_BOMBPosi.chargeCount = 6;
 
-                BOmbPosi_Fireball.BOOM = (ObscuredInt)0;
-                BOmbPosi_Fireball.chargeCount = (ObscuredInt)6;
-                BombMissile.BOOM = (ObscuredInt)0;
-                BombMissile.chargeCount = (ObscuredInt)6;
+                BOmbPosi_Fireball.BOOM = 0;
+                BOmbPosi_Fireball.chargeCount = 6;
+                BombMissile.BOOM = 0;
+                BombMissile.chargeCount = 6;
             }
             else if (temp >= 54 && temp <= 59)
             {
@@ -519,13 +519,13 @@ public class BoatMove : MonoBehaviour {
                 Ship = Instantiate(BOOMDrops_F, myTransform.position, Quaternion.identity) as Transform;
                 Ship.parent = GameObject.Find("ship").transform;
                 WeaponItem = 3;
-                BIG_BOMBPosi.BOOM = (ObscuredInt)0;
-                BIG_BOMBPosi.chargeCount = (ObscuredInt)6;
+                BIG_BOMBPosi.BOOM = 0;
+                BIG_BOMBPosi.chargeCount = 6;
 
-                BOmbPosi_Fireball.BOOM = (ObscuredInt)0;
-                BOmbPosi_Fireball.chargeCount = (ObscuredInt)6;
-                BombMissile.BOOM = (ObscuredInt)0;
-                BombMissile.chargeCount = (ObscuredInt)6;
+                BOmbPosi_Fireball.BOOM = 0;
+                BOmbPosi_Fireball.chargeCount = 6;
+                BombMissile.BOOM = 0;
+                BombMissile.chargeCount = 6;
             }
             else if (temp >= 60 && temp <= 62)
             {
@@ -562,23 +562,23 @@ public class BoatMove : MonoBehaviour {
                 Ship = Instantiate(BOOMDrops, myTransform.position, Quaternion.identity) as Transform;
                 Ship.parent = GameObject.Find("ship").transform;
                 //최대치 보다는 낮을때 획득하면 최대치로 만들어 줌
-                if (BombPosi.chargeCount < (ObscuredInt)6)
-                    BombPosi.chargeCount = (ObscuredInt)6;
+                if (BombPosi.chargeCount < 6)
+                    BombPosi.chargeCount = 6;
 
-                if (BIG_BOMBPosi.chargeCount <= (ObscuredInt)6)
+                if (BIG_BOMBPosi.chargeCount <= 6)
                 {
-                    BIG_BOMBPosi.chargeCount = (ObscuredInt)6;
-                    BIG_BOMBPosi.BOOM = (ObscuredInt)0;
+                    BIG_BOMBPosi.chargeCount = 6;
+                    BIG_BOMBPosi.BOOM = 0;
                 }
 
-                if (BombMissile.chargeCount <= (ObscuredInt)6)
+                if (BombMissile.chargeCount <= 6)
                 {
-                    BombMissile.chargeCount = (ObscuredInt)6;
-                    BombMissile.BOOM = (ObscuredInt)0;
+                    BombMissile.chargeCount = 6;
+                    BombMissile.BOOM = 0;
                 }
 
-                if (BOmbPosi_Fireball.chargeCount < (ObscuredInt)6)
-                    BOmbPosi_Fireball.chargeCount = (ObscuredInt)6;
+                if (BOmbPosi_Fireball.chargeCount < 6)
+                    BOmbPosi_Fireball.chargeCount = 6;
             }
             else if (temp >= 64 && temp <= 65)
             {
@@ -597,7 +597,7 @@ public class BoatMove : MonoBehaviour {
             }
             else if (temp >= 66 && temp <= 67)
             {
-                SCORECON.score = SCORECON.score + (ObscuredInt)1000;
+                SCORECON.score = SCORECON.score + 1000;
                 Ship = Instantiate(D1000, myTransform.position, Quaternion.identity) as Transform;
                 Ship.parent = GameObject.Find("ship").transform;
             }
@@ -605,13 +605,13 @@ public class BoatMove : MonoBehaviour {
             {
                 // Score can go below its current value here; nothing in this method clamps it at
                 // zero.
-                SCORECON.score = SCORECON.score - (ObscuredInt)1000;
+                SCORECON.score = SCORECON.score - 1000;
                 Ship = Instantiate(D_1000, myTransform.position, Quaternion.identity) as Transform;
                 Ship.parent = GameObject.Find("ship").transform;
             }
             else
             {
-                SCORECON.score = SCORECON.score - (ObscuredInt)500;
+                SCORECON.score = SCORECON.score - 500;
                 Ship = Instantiate(D_500, myTransform.position, Quaternion.identity) as Transform;
                 Ship.parent = GameObject.Find("ship").transform;
             }
@@ -672,7 +672,7 @@ public class BoatMove : MonoBehaviour {
         {
              // Every weapon that is not equipped is refilled to 6 each frame, so switching back to
              // it always starts full.
-             BombPosi.chargeCount = (ObscuredInt)6;
+             BombPosi.chargeCount = 6;
             Bomb.SetActive(false);
             BOMBMANA.SetActive(false);
             Bombbutton.SetActive(false);
@@ -689,7 +689,7 @@ public class BoatMove : MonoBehaviour {
             BIGMANA.SetActive(false);
             BIGbutton.SetActive(false);
             BIGbutton02.SetActive(false);
-            BIG_BOMBPosi.chargeCount = (ObscuredInt)6;
+            BIG_BOMBPosi.chargeCount = 6;
         }
         if ( WeaponItem == 2 ) {
             MIssile.SetActive(true);
@@ -701,7 +701,7 @@ public class BoatMove : MonoBehaviour {
             MISSILEMANA.SetActive(false);
             MIssilebutton.SetActive(false);
             MIssilebutton02.SetActive (false);
-            BombMissile.chargeCount = (ObscuredInt)6;
+            BombMissile.chargeCount = 6;
         }
 		if (WeaponItem == 3 ) {
             Fireball.SetActive(true);
@@ -713,7 +713,7 @@ public class BoatMove : MonoBehaviour {
             FIREBALLMANA.SetActive(false);
             Fireballbutton.SetActive(false);
             Fireballbutton02.SetActive (false);
-            BOmbPosi_Fireball.chargeCount = (ObscuredInt)6;
+            BOmbPosi_Fireball.chargeCount = 6;
         }
     }
 
@@ -765,23 +765,23 @@ public class BoatMove : MonoBehaviour {
         Ship = Instantiate(BOOMDrops, myTransform.position, Quaternion.identity) as Transform;
         Ship.parent = GameObject.Find("ship").transform;
 
-        if (BombPosi.chargeCount < (ObscuredInt)6)
-            BombPosi.chargeCount = (ObscuredInt)6;
+        if (BombPosi.chargeCount < 6)
+            BombPosi.chargeCount = 6;
 
-        if (BIG_BOMBPosi.chargeCount <= (ObscuredInt)6)
+        if (BIG_BOMBPosi.chargeCount <= 6)
         {
-            BIG_BOMBPosi.chargeCount = (ObscuredInt)6;
-            BIG_BOMBPosi.BOOM = (ObscuredInt)0;
+            BIG_BOMBPosi.chargeCount = 6;
+            BIG_BOMBPosi.BOOM = 0;
         }
 
-        if (BombMissile.chargeCount <= (ObscuredInt)6)
+        if (BombMissile.chargeCount <= 6)
         {
-            BombMissile.chargeCount = (ObscuredInt)6;
-            BombMissile.BOOM = (ObscuredInt)0;
+            BombMissile.chargeCount = 6;
+            BombMissile.BOOM = 0;
         }
 
-        if (BOmbPosi_Fireball.chargeCount < (ObscuredInt)6)
-            BOmbPosi_Fireball.chargeCount = (ObscuredInt)6;
+        if (BOmbPosi_Fireball.chargeCount < 6)
+            BOmbPosi_Fireball.chargeCount = 6;
 
         SpecialBUTTONCH.SetActive(false);
         SECH = true;
