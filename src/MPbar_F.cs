@@ -19,37 +19,37 @@ public class MPbar_F : MonoBehaviour {
 		// to 6 changes nothing.
 		if( BOmbPosi_Fireball.chargeCount == 0 )
 		{
-			float totalTime = 0; silder.sliderValue = totalTime;
+			silder.sliderValue = 0;
 			
 		}if( BOmbPosi_Fireball.chargeCount == 1 )
 			
 		{
-			float totalTime = 0.16f; silder.sliderValue = totalTime;
+			silder.sliderValue = 0.16f;
 			
 		}
 		if( BOmbPosi_Fireball.chargeCount == 2 )
 		{
-			float totalTime = 0.32f; silder.sliderValue = totalTime;
+			silder.sliderValue = 0.32f;
 		}
 		if( BOmbPosi_Fireball.chargeCount == 3 )
 		{
-			float totalTime = 0.48f; silder.sliderValue = totalTime;
+			silder.sliderValue = 0.48f;
 		}
 		
 		if( BOmbPosi_Fireball.chargeCount == 4 )
 		{
-			float totalTime = 0.64f; silder.sliderValue = totalTime;
+			silder.sliderValue = 0.64f;
 		}
 		
 		if( BOmbPosi_Fireball.chargeCount == 5 )
 		{
-			float totalTime = 0.8f; silder.sliderValue = totalTime;
+			silder.sliderValue = 0.8f;
 			
 		}
 		
 		if( BOmbPosi_Fireball.chargeCount == 6 )
 		{
-			float totalTime = 1.0f; silder.sliderValue = totalTime;
+			silder.sliderValue = 1.0f;
 			
 		}
 		

@@ -27,37 +27,37 @@ public class MPbar_R : MonoBehaviour {
 		// other count keeps the last value.
 		if(  BombMissile.chargeCount == 0 )
 		{
-			float totalTime = 0; silder.sliderValue = totalTime;
+			silder.sliderValue = 0;
 			
 		}if(  BombMissile.chargeCount == 1 )
 			
 		{
-			float totalTime = 0.16f; silder.sliderValue = totalTime;
+			silder.sliderValue = 0.16f;
 			
 		}
 		if( BombMissile.chargeCount == 2 )
 		{
-			float totalTime = 0.32f; silder.sliderValue = totalTime;
+			silder.sliderValue = 0.32f;
 		}
 		if( BombMissile.chargeCount == 3 )
 		{
-			float totalTime = 0.48f; silder.sliderValue = totalTime;
+			silder.sliderValue = 0.48f;
 		}
 		
 		if( BombMissile.chargeCount == 4 )
 		{
-			float totalTime = 0.64f; silder.sliderValue = totalTime;
+			silder.sliderValue = 0.64f;
 		}
 		
 		if( BombMissile.chargeCount == 5 )
 		{
-			float totalTime = 0.8f; silder.sliderValue = totalTime;
+			silder.sliderValue = 0.8f;
 			
 		}
 		
 		if( BombMissile.chargeCount == 6 )
 		{
-			float totalTime = 1.0f; silder.sliderValue = totalTime;
+			silder.sliderValue = 1.0f;
 			
 		}
 		
