@@ -182,31 +182,31 @@ public class SubMarineBoss_Misail : MonoBehaviour {
 						SCORECON.score += (700);
 					}
 				}
-				int num = Random.Range(0,100);
-				// num is 0 to 99 because the int overload of Random.Range excludes its upper
+				int itemRoll = Random.Range(0,100);
+				// itemRoll is 0 to 99 because the int overload of Random.Range excludes its upper
 				// bound. The shares are Money 9%, HPitem 2%, and 10% each for the next eight
 				// items, with Fireitem taking 91 to 99, so 9%.
-				if(num>= 000 && num<= 008){
+				if(itemRoll>= 000 && itemRoll<= 008){
 				    Instantiate(Money, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 009 && num<= 010){
+				}else if(itemRoll>= 009 && itemRoll<= 010){
 					Instantiate(HPitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 011 && num<= 020){
+				}else if(itemRoll>= 011 && itemRoll<= 020){
 					Instantiate(Bombitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 021 && num<= 030){
+				}else if(itemRoll>= 021 && itemRoll<= 030){
 					Instantiate(Fighterhelpitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 031 && num<= 040){
+				}else if(itemRoll>= 031 && itemRoll<= 040){
 					Instantiate(Battleshiphelpitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 041 && num<= 050){
+				}else if(itemRoll>= 041 && itemRoll<= 050){
 					Instantiate(Shielditem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 051 && num<= 060){
+				}else if(itemRoll>= 051 && itemRoll<= 060){
 					Instantiate(Laseritem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 061 && num<= 070){
+				}else if(itemRoll>= 061 && itemRoll<= 070){
 					Instantiate(Randomitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 071 && num<= 080){
+				}else if(itemRoll>= 071 && itemRoll<= 080){
 					Instantiate(Lightningitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 081 && num<= 090){
+				}else if(itemRoll>= 081 && itemRoll<= 090){
 					Instantiate(Poweritem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 091 && num<= 100){
+				}else if(itemRoll>= 091 && itemRoll<= 100){
 					Instantiate(Fireitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
 				}
 			}
@@ -233,28 +233,28 @@ public class SubMarineBoss_Misail : MonoBehaviour {
 						SCORECON.score += (700);
 					}
 				}
-				int num = Random.Range(0,100);
-				if(num>= 000 && num<= 008){
+				int itemRoll = Random.Range(0,100);
+				if(itemRoll>= 000 && itemRoll<= 008){
 					Instantiate(Money, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 009 && num<= 010){
+				}else if(itemRoll>= 009 && itemRoll<= 010){
 					Instantiate(HPitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 011 && num<= 020){
+				}else if(itemRoll>= 011 && itemRoll<= 020){
 					Instantiate(Bombitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 021 && num<= 030){
+				}else if(itemRoll>= 021 && itemRoll<= 030){
 					Instantiate(Fighterhelpitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 031 && num<= 040){
+				}else if(itemRoll>= 031 && itemRoll<= 040){
 					Instantiate(Battleshiphelpitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 041 && num<= 050){
+				}else if(itemRoll>= 041 && itemRoll<= 050){
 					Instantiate(Shielditem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 051 && num<= 060){
+				}else if(itemRoll>= 051 && itemRoll<= 060){
 					Instantiate(Laseritem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 061 && num<= 070){
+				}else if(itemRoll>= 061 && itemRoll<= 070){
 					Instantiate(Randomitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 071 && num<= 080){
+				}else if(itemRoll>= 071 && itemRoll<= 080){
 					Instantiate(Lightningitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 081 && num<= 090){
+				}else if(itemRoll>= 081 && itemRoll<= 090){
 					Instantiate(Poweritem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 091 && num<= 100){
+				}else if(itemRoll>= 091 && itemRoll<= 100){
 					Instantiate(Fireitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
 				}
 			}
@@ -282,28 +282,28 @@ public class SubMarineBoss_Misail : MonoBehaviour {
 						SCORECON.score += (700);
 					}
 				}
-				int num = Random.Range(0,100);
-				if(num>= 000 && num<= 008){
+				int itemRoll = Random.Range(0,100);
+				if(itemRoll>= 000 && itemRoll<= 008){
 					Instantiate(Money, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 009 && num<= 010){
+				}else if(itemRoll>= 009 && itemRoll<= 010){
 					Instantiate(HPitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 011 && num<= 020){
+				}else if(itemRoll>= 011 && itemRoll<= 020){
 					Instantiate(Bombitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 021 && num<= 030){
+				}else if(itemRoll>= 021 && itemRoll<= 030){
 					Instantiate(Fighterhelpitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 031 && num<= 040){
+				}else if(itemRoll>= 031 && itemRoll<= 040){
 					Instantiate(Battleshiphelpitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 041 && num<= 050){
+				}else if(itemRoll>= 041 && itemRoll<= 050){
 					Instantiate(Shielditem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 051 && num<= 060){
+				}else if(itemRoll>= 051 && itemRoll<= 060){
 					Instantiate(Laseritem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 061 && num<= 070){
+				}else if(itemRoll>= 061 && itemRoll<= 070){
 					Instantiate(Randomitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 071 && num<= 080){
+				}else if(itemRoll>= 071 && itemRoll<= 080){
 					Instantiate(Lightningitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 081 && num<= 090){
+				}else if(itemRoll>= 081 && itemRoll<= 090){
 					Instantiate(Poweritem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 091 && num<= 100){
+				}else if(itemRoll>= 091 && itemRoll<= 100){
 					Instantiate(Fireitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
 				}
 			}
@@ -329,28 +329,28 @@ public class SubMarineBoss_Misail : MonoBehaviour {
 						SCORECON.score += (700);
 					}
 				}
-				int num = Random.Range(0,100);
-				if(num>= 000 && num<= 008){
+				int itemRoll = Random.Range(0,100);
+				if(itemRoll>= 000 && itemRoll<= 008){
 					Instantiate(Money, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 009 && num<= 010){
+				}else if(itemRoll>= 009 && itemRoll<= 010){
 					Instantiate(HPitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 011 && num<= 020){
+				}else if(itemRoll>= 011 && itemRoll<= 020){
 					Instantiate(Bombitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 021 && num<= 030){
+				}else if(itemRoll>= 021 && itemRoll<= 030){
 					Instantiate(Fighterhelpitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 031 && num<= 040){
+				}else if(itemRoll>= 031 && itemRoll<= 040){
 					Instantiate(Battleshiphelpitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 041 && num<= 050){
+				}else if(itemRoll>= 041 && itemRoll<= 050){
 					Instantiate(Shielditem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 051 && num<= 060){
+				}else if(itemRoll>= 051 && itemRoll<= 060){
 					Instantiate(Laseritem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 061 && num<= 070){
+				}else if(itemRoll>= 061 && itemRoll<= 070){
 					Instantiate(Randomitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 071 && num<= 080){
+				}else if(itemRoll>= 071 && itemRoll<= 080){
 					Instantiate(Lightningitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 081 && num<= 090){
+				}else if(itemRoll>= 081 && itemRoll<= 090){
 					Instantiate(Poweritem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 091 && num<= 100){
+				}else if(itemRoll>= 091 && itemRoll<= 100){
 					Instantiate(Fireitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
 				}
 			}
@@ -374,28 +374,28 @@ public class SubMarineBoss_Misail : MonoBehaviour {
 					SCORECON.score += (700);
 				}
 			}
-			int num = Random.Range(0,100);
-			if(num>= 000 && num<= 008){
+			int itemRoll = Random.Range(0,100);
+			if(itemRoll>= 000 && itemRoll<= 008){
 				Instantiate(Money, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-			}else if(num>= 009 && num<= 010){
+			}else if(itemRoll>= 009 && itemRoll<= 010){
 				Instantiate(HPitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-			}else if(num>= 011 && num<= 020){
+			}else if(itemRoll>= 011 && itemRoll<= 020){
 				Instantiate(Bombitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-			}else if(num>= 021 && num<= 030){
+			}else if(itemRoll>= 021 && itemRoll<= 030){
 				Instantiate(Fighterhelpitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-			}else if(num>= 031 && num<= 040){
+			}else if(itemRoll>= 031 && itemRoll<= 040){
 				Instantiate(Battleshiphelpitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-			}else if(num>= 041 && num<= 050){
+			}else if(itemRoll>= 041 && itemRoll<= 050){
 				Instantiate(Shielditem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-			}else if(num>= 051 && num<= 060){
+			}else if(itemRoll>= 051 && itemRoll<= 060){
 				Instantiate(Laseritem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-			}else if(num>= 061 && num<= 070){
+			}else if(itemRoll>= 061 && itemRoll<= 070){
 				Instantiate(Randomitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-			}else if(num>= 071 && num<= 080){
+			}else if(itemRoll>= 071 && itemRoll<= 080){
 				Instantiate(Lightningitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-			}else if(num>= 081 && num<= 090){
+			}else if(itemRoll>= 081 && itemRoll<= 090){
 				Instantiate(Poweritem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-			}else if(num>= 091 && num<= 100){
+			}else if(itemRoll>= 091 && itemRoll<= 100){
 				Instantiate(Fireitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
 			}
 		}
@@ -421,28 +421,28 @@ public class SubMarineBoss_Misail : MonoBehaviour {
 						SCORECON.score += (700);
 					}
 				}
-				int num = Random.Range(0,100);
-				if(num>= 000 && num<= 008){
+				int itemRoll = Random.Range(0,100);
+				if(itemRoll>= 000 && itemRoll<= 008){
 					Instantiate(Money, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 009 && num<= 010){
+				}else if(itemRoll>= 009 && itemRoll<= 010){
 					Instantiate(HPitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 011 && num<= 020){
+				}else if(itemRoll>= 011 && itemRoll<= 020){
 					Instantiate(Bombitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 021 && num<= 030){
+				}else if(itemRoll>= 021 && itemRoll<= 030){
 					Instantiate(Fighterhelpitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 031 && num<= 040){
+				}else if(itemRoll>= 031 && itemRoll<= 040){
 					Instantiate(Battleshiphelpitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 041 && num<= 050){
+				}else if(itemRoll>= 041 && itemRoll<= 050){
 					Instantiate(Shielditem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 051 && num<= 060){
+				}else if(itemRoll>= 051 && itemRoll<= 060){
 					Instantiate(Laseritem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 061 && num<= 070){
+				}else if(itemRoll>= 061 && itemRoll<= 070){
 					Instantiate(Randomitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 071 && num<= 080){
+				}else if(itemRoll>= 071 && itemRoll<= 080){
 					Instantiate(Lightningitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 081 && num<= 090){
+				}else if(itemRoll>= 081 && itemRoll<= 090){
 					Instantiate(Poweritem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 091 && num<= 100){
+				}else if(itemRoll>= 091 && itemRoll<= 100){
 					Instantiate(Fireitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
 				}
 			}
@@ -468,28 +468,28 @@ public class SubMarineBoss_Misail : MonoBehaviour {
 						SCORECON.score += (700);
 					}
 				}
-				int num = Random.Range(0,100);
-				if(num>= 000 && num<= 008){
+				int itemRoll = Random.Range(0,100);
+				if(itemRoll>= 000 && itemRoll<= 008){
 					Instantiate(Money, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 009 && num<= 010){
+				}else if(itemRoll>= 009 && itemRoll<= 010){
 					Instantiate(HPitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 011 && num<= 020){
+				}else if(itemRoll>= 011 && itemRoll<= 020){
 					Instantiate(Bombitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 021 && num<= 030){
+				}else if(itemRoll>= 021 && itemRoll<= 030){
 					Instantiate(Fighterhelpitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 031 && num<= 040){
+				}else if(itemRoll>= 031 && itemRoll<= 040){
 					Instantiate(Battleshiphelpitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 041 && num<= 050){
+				}else if(itemRoll>= 041 && itemRoll<= 050){
 					Instantiate(Shielditem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 051 && num<= 060){
+				}else if(itemRoll>= 051 && itemRoll<= 060){
 					Instantiate(Laseritem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 061 && num<= 070){
+				}else if(itemRoll>= 061 && itemRoll<= 070){
 					Instantiate(Randomitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 071 && num<= 080){
+				}else if(itemRoll>= 071 && itemRoll<= 080){
 					Instantiate(Lightningitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 081 && num<= 090){
+				}else if(itemRoll>= 081 && itemRoll<= 090){
 					Instantiate(Poweritem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
-				}else if(num>= 091 && num<= 100){
+				}else if(itemRoll>= 091 && itemRoll<= 100){
 					Instantiate(Fireitem, new Vector3(myTransform.position.x,myTransform.position.y,Z_Item), Quaternion.identity);	
 				}
 			}
