@@ -188,7 +188,7 @@ public class HELL_SubMarine : MonoBehaviour {
 			// Points are added only while both boats have hp above zero. A hit during a game-over
 			// state therefore still drops items but adds no score.
 			if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0) {
-				SCORECON.score = (ObscuredInt)(SCORECON.score + 300);
+				SCORECON.score = SCORECON.score + 300;
 			} 
 
 			// Each item covers an inclusive band of the 0..99 roll. SCOREitem takes 0..20, a 21%
@@ -255,7 +255,7 @@ public class HELL_SubMarine : MonoBehaviour {
 				StartTime = Time.time;
 			}
 			if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0) {
-				SCORECON.score = (ObscuredInt)(SCORECON.score + 300);
+				SCORECON.score = SCORECON.score + 300;
 			} 
 			int itemSetting = Random.Range(0,100);
 			if (itemSetting >= 0 && itemSetting <= 20 ) {
@@ -316,7 +316,7 @@ public class HELL_SubMarine : MonoBehaviour {
 				StartTime = Time.time;
 			}
 			if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0) {
-				SCORECON.score = (ObscuredInt)(SCORECON.score + 300);
+				SCORECON.score = SCORECON.score + 300;
 			} 
 			int itemSetting = Random.Range(0,100);
 			if (itemSetting >= 0 && itemSetting <= 20 ) {
@@ -373,7 +373,7 @@ public class HELL_SubMarine : MonoBehaviour {
 				StartTime = Time.time;
 			}
 			if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0) {
-				SCORECON.score = (ObscuredInt)(SCORECON.score + 300);
+				SCORECON.score = SCORECON.score + 300;
 			} 
 			int itemSetting = Random.Range(0,100);
 			if (itemSetting >= 0 && itemSetting <= 20 ) {
@@ -430,7 +430,7 @@ public class HELL_SubMarine : MonoBehaviour {
 				StartTime = Time.time;
 			}
 			if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0) {
-				SCORECON.score = (ObscuredInt)(SCORECON.score + 300);
+				SCORECON.score = SCORECON.score + 300;
 			} 
 			int itemSetting = Random.Range(0,100);
 			if (itemSetting >= 0 && itemSetting <= 20 ) {
@@ -485,7 +485,7 @@ public class HELL_SubMarine : MonoBehaviour {
 				StartTime = Time.time;
 			}
 			if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0) {
-				SCORECON.score = (ObscuredInt)(SCORECON.score + 300);
+				SCORECON.score = SCORECON.score + 300;
 			} 
 			int itemSetting = Random.Range(0,100);
 			if (itemSetting >= 0 && itemSetting <= 20 ) {
@@ -541,7 +541,7 @@ public class HELL_SubMarine : MonoBehaviour {
 				StartTime = Time.time;
 			}
 			if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0) {
-				SCORECON.score = (ObscuredInt)(SCORECON.score + 300);
+				SCORECON.score = SCORECON.score + 300;
 			}  
 			int itemSetting = Random.Range(0,100);
 			if (itemSetting >= 0 && itemSetting <= 20 ) {

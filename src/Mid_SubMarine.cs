@@ -152,9 +152,8 @@ public class Mid_SubMarine : MonoBehaviour {
 				// Points are awarded only while both BoatMove.hp and BlueBoatMove.B_hp are above
 				// zero.
 				if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0) {
-					// The leading zero does not make 0500 octal in C#; it adds 500. The
-					// ObscuredInt is read as int, summed, and wrapped back.
-					SCORECON.score = (ObscuredInt)((int)SCORECON.score + 0500);
+					// The leading zero does not make 0500 octal in C#; it adds 500.
+					SCORECON.score = SCORECON.score + 0500;
 				}
 				// Destroy takes effect at the end of the frame, so myTransform.position is still
 				// readable for the explosion and drop spawned below.
@@ -203,7 +202,7 @@ public class Mid_SubMarine : MonoBehaviour {
 			}
 			if (Midhp <= 0) {
 				if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0) {
-					SCORECON.score = (ObscuredInt)((int)SCORECON.score + 0500);
+					SCORECON.score = SCORECON.score + 0500;
 				}
 				Destroy (gameObject);
 				dead = true;
@@ -251,7 +250,7 @@ public class Mid_SubMarine : MonoBehaviour {
 			}
 			if (Midhp <= 0) {
 				if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0) {
-					SCORECON.score = (ObscuredInt)((int)SCORECON.score + 0500);
+					SCORECON.score = SCORECON.score + 0500;
 				}
 				Destroy (gameObject);
 				dead = true;
@@ -296,7 +295,7 @@ public class Mid_SubMarine : MonoBehaviour {
 			}
 			if (Midhp <= 0) {
 				if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0) {
-					SCORECON.score = (ObscuredInt)((int)SCORECON.score + 0500);
+					SCORECON.score = SCORECON.score + 0500;
 				}
 				Destroy (gameObject);
 				dead = true;
@@ -344,7 +343,7 @@ public class Mid_SubMarine : MonoBehaviour {
 			}
 			// Same rule as the other branches: points only while both boats have hp above zero.
 			if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0) {
-				SCORECON.score = (ObscuredInt)((int)SCORECON.score + 0500);
+				SCORECON.score = SCORECON.score + 0500;
 			}
 			int rand = UnityEngine.Random.Range (0, 100);
 			if (rand >=0 && rand <21) {
@@ -387,7 +386,7 @@ public class Mid_SubMarine : MonoBehaviour {
 			}
 			if (Midhp <= 0) {
 				if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0) {
-					SCORECON.score = (ObscuredInt)((int)SCORECON.score + 0500);
+					SCORECON.score = SCORECON.score + 0500;
 				}
 				Destroy (gameObject);
 				dead = true;
@@ -432,7 +431,7 @@ public class Mid_SubMarine : MonoBehaviour {
 			}
 			if (Midhp <= 0) {
 				if (BoatMove.hp > 0 && BlueBoatMove.B_hp > 0) {
-					SCORECON.score = (ObscuredInt)((int)SCORECON.score + 0500);
+					SCORECON.score = SCORECON.score + 0500;
 				}
 				Destroy (gameObject);
 				dead = true;
