@@ -95,14 +95,14 @@ public class NGUIControl : MonoBehaviour {
 	}
 	// Once hp is 0 or less, AndroidBack stays false, so the back key cannot open pause over the
 	// game-over panel.
-	if((int)BoatMove.hp<=0)
+	if(BoatMove.hp<=0)
 	{
 	AndroidBack = false;
 	}
 	
 	
 	// Game-over panel replaces all controls. PlayDeath loads scene 4 after three seconds.
-	if((int)BoatMove.hp<=0)
+	if(BoatMove.hp<=0)
 	{
 	StartCoroutine("PlayDeath");
 	this.GAMEOVER.SetActive(true);
