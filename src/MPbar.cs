@@ -27,37 +27,37 @@ public class MPbar : MonoBehaviour {
 		// leaves the slider where it was.
 		if( BombPosi.chargeCount == 0 )
 		{
-			float totalTime = 0; silder.sliderValue = totalTime;
+			silder.sliderValue = 0;
 			
 		}if( BombPosi.chargeCount == 1 )
 			
 		{
-			float totalTime = 0.16f; silder.sliderValue = totalTime;
+			silder.sliderValue = 0.16f;
 			
 		}
 		if( BombPosi.chargeCount == 2 )
 		{
-			float totalTime = 0.32f; silder.sliderValue = totalTime;
+			silder.sliderValue = 0.32f;
 		}
 		if( BombPosi.chargeCount == 3 )
 		{
-			float totalTime = 0.48f; silder.sliderValue = totalTime;
+			silder.sliderValue = 0.48f;
 		}
 		
 		if( BombPosi.chargeCount == 4 )
 		{
-			float totalTime = 0.64f; silder.sliderValue = totalTime;
+			silder.sliderValue = 0.64f;
 		}
 		
 		if( BombPosi.chargeCount == 5 )
 		{
-			float totalTime = 0.8f; silder.sliderValue = totalTime;
+			silder.sliderValue = 0.8f;
 			
 		}
 		
 		if( BombPosi.chargeCount == 6 )
 		{
-			float totalTime = 1.0f; silder.sliderValue = totalTime;
+			silder.sliderValue = 1.0f;
 			
 		}
 		
