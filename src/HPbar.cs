@@ -25,31 +25,31 @@ public class HPbar : MonoBehaviour {
 		// above 5 stays at 1.0.
 		if( BoatMove.hp <= 0 )
 		{
-			float totalTime = 0; silder.sliderValue = totalTime;
+			silder.sliderValue = 0;
 			
 		}if( BoatMove.hp >= 1 )
 			
 		{
-			float totalTime = 0.2f; silder.sliderValue = totalTime;
+			silder.sliderValue = 0.2f;
 			
 		}
 		if( BoatMove.hp >= 2 )
 		{
-		float totalTime = 0.4f; silder.sliderValue = totalTime;
+		silder.sliderValue = 0.4f;
 		}
 		if( BoatMove.hp >= 3 )
 		{
-		float totalTime = 0.6f; silder.sliderValue = totalTime;
+		silder.sliderValue = 0.6f;
 		}
 		
 		if( BoatMove.hp >= 4 )
 		{
-		float totalTime = 0.8f; silder.sliderValue = totalTime;
+		silder.sliderValue = 0.8f;
 		}
 		
 		if( BoatMove.hp >= 5 )
 		{
-		float totalTime = 1.0f; silder.sliderValue = totalTime;
+		silder.sliderValue = 1.0f;
 			
 		}
 		

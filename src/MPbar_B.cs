@@ -20,37 +20,37 @@ public class MPbar_B : MonoBehaviour {
 		// leave the slider unchanged.
 		if( BIG_BOMBPosi.chargeCount == 0 )
 		{
-			float totalTime = 0; silder.sliderValue = totalTime;
+			silder.sliderValue = 0;
 			
 		}if( BIG_BOMBPosi.chargeCount == 1 )
 			
 		{
-			float totalTime = 0.16f; silder.sliderValue = totalTime;
+			silder.sliderValue = 0.16f;
 			
 		}
 		if( BIG_BOMBPosi.chargeCount == 2 )
 		{
-			float totalTime = 0.32f; silder.sliderValue = totalTime;
+			silder.sliderValue = 0.32f;
 		}
 		if( BIG_BOMBPosi.chargeCount == 3 )
 		{
-			float totalTime = 0.48f; silder.sliderValue = totalTime;
+			silder.sliderValue = 0.48f;
 		}
 		
 		if( BIG_BOMBPosi.chargeCount == 4 )
 		{
-			float totalTime = 0.64f; silder.sliderValue = totalTime;
+			silder.sliderValue = 0.64f;
 		}
 		
 		if( BIG_BOMBPosi.chargeCount == 5 )
 		{
-			float totalTime = 0.8f; silder.sliderValue = totalTime;
+			silder.sliderValue = 0.8f;
 			
 		}
 		
 		if( BIG_BOMBPosi.chargeCount == 6 )
 		{
-			float totalTime = 1.0f; silder.sliderValue = totalTime;
+			silder.sliderValue = 1.0f;
 			
 		}
 		
